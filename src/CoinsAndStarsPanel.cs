@@ -1,5 +1,5 @@
 using UnityEngine;
-using LINQTools;
+using LinqTools;
 using UnityEngine.UI;
 
 public class CoinsAndStarsPanel : MonoBehaviour {

@@ -159,7 +159,7 @@ public class Purchaser : MonoBehaviour, IStoreListener
     
     void BuyProductID(string productId) {
         if (IsInitialized()) {
-            Product product = m_StoreController.products.WithID(productId);
+            UnityEngine.Purchasing.Product product = m_StoreController.products.WithID(productId);
 
             if (product != null && product.availableToPurchase) {
                 Debug.Log(string.Format("Purchasing product asychronously: '{0}'", product.definition.id));
@@ -249,7 +249,7 @@ public class Purchaser : MonoBehaviour, IStoreListener
         LoadingManager.instance.LoadLevel("WorldMap");
     }
 
-    public void OnPurchaseFailed(Product product, PurchaseFailureReason failureReason) {
+    public void OnPurchaseFailed(UnityEngine.Purchasing.Product product, PurchaseFailureReason failureReason) {
         Analytics.CustomEvent("purchaseFailed", new Dictionary<string, object> {
             { "productId", product.definition.storeSpecificId },
             { "reason", failureReason.ToString() }

@@ -275,7 +275,7 @@ public class UiManager : MonoBehaviour
 			perkButton = GetPerkButton ();
 			perkButton.gameObject.SetActive (true);
 			// Replays the selected look if a perk was already chosen before this screen opened.
-			if (PerkManager.selectedPerkId != PerkManager.PerkId.None) {
+			if (PerkManager.selectedPerkId != PerkId.None) {
 				perkButton.GetComponent<Animator> ().SetTrigger ("PerkSelected");
 			}
 

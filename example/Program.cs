@@ -1,0 +1,137 @@
+// The host program: builds the scene it is given and plays it from commands on standard input.
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Object = UnityEngine.Object;
+
+public static class Program
+{
+	public static void Main(string[] args)
+	{
+		Console.WriteLine(Host.Start(args.Length > 0 ? args[0] : "MainScene"));
+		for (string line; (line = Console.ReadLine()) != null && !Host.quit;)
+			Console.Write(Host.Run(line));
+	}
+}
+
+// The commands a user gives, one a line; tests drive the game through them too.
+public static class Host
+{
+	public const float Frame = 1 / 60f;
+	public static bool quit;
+	static readonly string[] keyTags = { "Player", "Rival", "Goalkeeper", "Ball", "Goal", "WorldMapButton", "ShopItem" };
+
+	// Registers the scenes, loads the one given and runs a few frames.
+	public static string Start(string scene)
+	{
+		quit = false;
+		Scenes.RegisterAll();
+		SceneManager.LoadScene(scene);
+		Steps(3);
+		return "scene " + SceneManager.GetActiveScene().name;
+	}
+
+	static void Steps(int frames)
+	{
+		for (int i = 0; i < frames; i++) Engine.Step(Frame);
+	}
+
+	static float F(string s) => float.Parse(s, CultureInfo.InvariantCulture);
+
+	static void Touch(Vector2 p, TouchPhase phase, Vector2 delta = default)
+	{
+		Input.QueueTouches(new Touch { position = p, phase = phase, deltaPosition = delta });
+		Engine.Step(Frame);
+	}
+
+	public static string Run(string command)
+	{
+		var a = command.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		if (a.Length == 0) return "";
+		try
+		{
+			switch (a[0])
+			{
+				case "tap":
+					var p = new Vector2(F(a[1]), F(a[2]));
+					Touch(p, TouchPhase.Began);
+					Touch(p, TouchPhase.Ended);
+					return "";
+				case "drag":
+					Vector2 from = new Vector2(F(a[1]), F(a[2])), to = new Vector2(F(a[3]), F(a[4])), last = from;
+					Touch(from, TouchPhase.Began);
+					for (int i = 1; i <= 5; i++)
+					{
+						var q = Vector2.Lerp(from, to, i / 5f);
+						Touch(q, TouchPhase.Moved, q - last);
+						last = q;
+					}
+					Touch(to, TouchPhase.Ended);
+					return "";
+				case "click":
+					var path = command.Substring(command.IndexOf(' ') + 1).Trim();
+					var b = GameObject.Find(path)?.GetComponent<Button>();
+					if (b == null) return "no active button " + path + "\n";
+					b.onClick.Invoke();
+					Engine.Step(Frame);
+					return "";
+				case "key":
+					Input.QueueKeyDown((KeyCode)Enum.Parse(typeof(KeyCode), a[1]));
+					Engine.Step(Frame);
+					return "";
+				case "wait":
+					Steps((int)Math.Round(F(a[1]) / Frame));
+					return "";
+				case "show":
+					return Show();
+				case "quit":
+					quit = true;
+					return "";
+			}
+			return "unknown command: " + a[0] + "\n";
+		}
+		catch (Exception e)
+		{
+			return "error: " + e + "\n";
+		}
+	}
+
+	static string Path(Transform t) => t.parent == null ? t.name : Path(t.parent) + "/" + t.name;
+
+	static string V(Vector3 v) => string.Format(CultureInfo.InvariantCulture, "({0:0.##}, {1:0.##}, {2:0.##})", v.x, v.y, v.z);
+
+	public static string Show()
+	{
+		var s = new StringBuilder("scene " + SceneManager.GetActiveScene().name + "\n");
+		foreach (var g in Object.FindObjectsOfType<Graphic>())
+		{
+			var c = g.GetComponentInParent<Canvas>();
+			if (!g.enabled || c == null || !c.enabled) continue;
+			if (g is Text t) s.Append(Path(t.transform) + " = \"" + t.text + "\"\n");
+			else if (g is Image i && (i.sprite != null || i.GetComponent<Button>() != null))
+				s.Append(Path(i.transform) + " = " + (i.sprite == null ? "-" : i.sprite.name) + (i.GetComponent<Button>() != null ? " [button]" : "") + "\n");
+		}
+		var cam = Camera.main;
+		foreach (var tag in keyTags)
+			foreach (var o in GameObject.FindGameObjectsWithTag(tag))
+			{
+				var p = o.transform.position;
+				s.Append(tag + " " + Path(o.transform) + " at " + V(p));
+				if (cam != null)
+				{
+					var sp = cam.WorldToScreenPoint(p);
+					s.Append(string.Format(CultureInfo.InvariantCulture, " screen {0:0} {1:0}", sp.x, sp.y));
+				}
+				s.Append("\n");
+			}
+		var score = Object.FindObjectOfType<ScoreManager>();
+		if (score != null) s.Append("score " + score.points + "\n");
+		var data = GeneralDataRepository.instance;
+		if (data != null) s.Append("coins " + data.coins + " stars " + data.GetStars() + "\n");
+		return s.ToString();
+	}
+}

@@ -1,0 +1,11 @@
+public enum HairType {
+	Bald,
+	Shaved,
+	Spikey,
+	MidLong,
+	Ponytail,
+	Mohawk,
+	AfroShort,
+	AfroLong,
+	Dreads
+}

@@ -1,0 +1,8 @@
+public enum PerkId {
+	None,
+	Slowdown,
+	Fireball,
+	Magnet,
+	Freeze,
+	EasyCombo
+}

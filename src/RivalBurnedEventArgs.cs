@@ -1,0 +1,7 @@
+using System;
+using UnityEngine;
+
+public class RivalBurnedEventArgs : EventArgs
+{
+    public GameObject Player { get; set; }
+}

@@ -1,0 +1,10 @@
+public enum TeamSkinType {
+	White,
+	WhiteLight,
+	Asian,
+	AsianLight,
+	Black,
+	BlackLight,
+	Brown,
+	BrownLight
+}
