@@ -122,7 +122,7 @@ public static class LevelScene
 		{
 			Build.Text("Mission" + i, missions);
 			Build.Image("Mission" + i + "/MissionCompletedLine", missions).gameObject.SetActive(false);
-			Build.Image("StarsPanel/Star" + i, c);
+			Build.Image("StarsPanel/Star" + i, c).sprite = Resources.Load<Sprite>("UI/EmptyStar");
 		}
 		Panel("StarsPanel", c, true);
 		var buttons = Panel("ButtonsPanel", c, true).transform;
@@ -138,8 +138,12 @@ public static class LevelScene
 		var win = Panel("WinPanel", c).transform;
 		Build.Text("ScorePanel/Value", win);
 		Build.Text("CoinsPanel/CoinsValue", win);
-		Build.Image("GoalImage", c).gameObject.SetActive(false);
-		Build.Image("FailImage", c).gameObject.SetActive(false);
+		foreach (var n in new[] { "GoalImage", "FailImage" })
+		{
+			var image = Build.Image(n, c);
+			image.sprite = Resources.Load<Sprite>("UI/" + n);
+			image.gameObject.SetActive(false);
+		}
 		var done = Panel("MissionCompletedPanel", c).transform;
 		Build.Text("Label", done);
 		Build.Text("MissionText", done);
@@ -170,10 +174,14 @@ public static class LevelScene
 		// Perks: the button, the letterbox, the popups and the timer.
 		var perkButton = Build.Button("PerkButton", c, ui.ShowPerksPanel);
 		perkButton.gameObject.AddComponent<Animator>();
-		Build.Image("PerkButton/Image", c);
+		Build.Image("PerkButton/Image", c).sprite = Resources.Load<Sprite>("Perks/Icons/EmptyPerk");
 		var perkPanel = Panel("PerkPanel", c).transform;
 		foreach (var id in Enum.GetNames(typeof(PerkId)).Skip(1))
-			Build.Text("CoinsText", Build.Button("PerkLetterbox/" + id + "Button", perkPanel, () => pm.PerkSelected(id)).transform);
+		{
+			var perk = Build.Button("PerkLetterbox/" + id + "Button", perkPanel, () => pm.PerkSelected(id));
+			perk.GetComponent<Image>().sprite = Resources.Load<Sprite>(PerkManager.perkIconPath + id + "Perk");
+			Build.Text("CoinsText", perk.transform);
+		}
 		Build.Button("CloseButton", perkPanel, ui.ClosePerkPanel);
 		var popup = Panel("PerkDescriptionPopup", c);
 		foreach (var s in new[] { "PerkTitleText", "PerkDescriptionTitleText", "PerkPriceText" }) Build.Text("YellowCard/" + s, popup.transform);

@@ -35,12 +35,11 @@ public static class MenuScenes
 		SceneManager.RegisterScene("Shop", Shop);
 	}
 
-	// The managers: LoadingManager, MusicManager and the ads manager keep themselves across scenes (their
-	// duplicates go away in Awake); the UI sounds manager belongs to each scene.
+	// The managers of every scene: LoadingManager and the ads manager keep themselves across scenes (their
+	// duplicates go away in Awake); the UI sounds manager belongs to each scene. The menus add the music.
 	public static void Managers()
 	{
 		Build.Object("LoadingManager", null, typeof(LoadingManager));
-		Build.Object("MusicManager", null, typeof(AudioSource), typeof(MusicManager));
 		var ads = Build.Object("ChartboostManager", null, typeof(UniversalChartboostManager)).GetComponent<UniversalChartboostManager>();
 		ads.locations = new[] { new UniversalChartboostManager.CBLocationConfig { location = "GameOver", secondsBetweenCalls = 60 } };
 		ads.noRewardedVideoAvailablePanelPrefab = noVideoPanelPrefab;
@@ -52,6 +51,7 @@ public static class MenuScenes
 	static Transform Common()
 	{
 		Managers();
+		Build.Object("MusicManager", null, typeof(AudioSource), typeof(MusicManager)).GetComponent<AudioSource>().clip = Resources.Load<AudioClip>("Music/Menu");
 		Build.Object("EventSystem", null, typeof(EventSystem));
 		var c = Build.Object("Canvas", null, typeof(RectTransform), typeof(Canvas));
 		c.tag = "Canvas";

@@ -67,12 +67,18 @@ namespace UnityEngine
 		}
 
 		// Finds a child by name or by path "A/B", inactive children too.
-		public Transform Find(string path)
+		public Transform Find(string path) => Find(path.Split('/'), 0);
+
+		// Every child of a matching name is tried, so a path through a same-named sibling still resolves.
+		Transform Find(string[] parts, int i)
 		{
-			var t = this;
-			foreach (var s in path.Split('/'))
-				if ((t = t.kids.FirstOrDefault(k => k.gameObject.name == s)) is null) return null;
-			return t;
+			foreach (var k in kids)
+				if (k.gameObject.name == parts[i])
+				{
+					var r = i == parts.Length - 1 ? k : k.Find(parts, i + 1);
+					if (r is not null) return r;
+				}
+			return null;
 		}
 
 		public void LookAt(Transform target) => LookAt(target.position);
