@@ -71,12 +71,18 @@ public static class LevelScene
 		g.tag = tag;
 		if (tag == "Player") g.layer = LayerMask.NameToLayer(tag);
 		g.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
-		var tiki = Build.Object("TikiPlayer", g.transform);
-		Parts(tiki.transform);
-		tiki.SetActive(false);
+		// An empty placeholder: PlayerBase.Awake replaces it with the model, whose parts the scripts look up.
+		Build.Object("TikiPlayer", g.transform).SetActive(false);
 		var c = g.GetComponent<CapsuleCollider>();
 		c.radius = 0.5f;
 		c.height = 2f;
+		// Rivals and the goalkeeper: a wider trigger, which the fireball burns and the freeze's ice breaks from.
+		if (tag != "Player")
+		{
+			var trigger = Add<SphereCollider>(g);
+			trigger.isTrigger = true;
+			trigger.radius = 1f;
+		}
 		if (path.Length > 0)
 		{
 			var p = Add<Path>(At(name + "Path", null, position));
@@ -237,7 +243,8 @@ public static class LevelScene
 
 		var goal = At("Goal", null, V(0, 30), typeof(BoxCollider), typeof(Goal), typeof(GoalActivator));
 		goal.tag = "Goal";
-		Box(goal, new Vector3(7, 2, 1), Vector3.zero, true);
+		// The goal line is the posts' line: the ball enters the goal behind it, after any post it touches.
+		Box(goal, new Vector3(7, 2, 1), new Vector3(0, 0, 0.6f), true);
 		var posts = Build.Object("Posts", goal.transform, typeof(PostCollision));
 		posts.GetComponent<PostCollision>().postHitPartitcleEffectPrefab = particles;
 		Box(posts, new Vector3(0.2f, 2, 0.2f), new Vector3(-3.6f, 0, 0), false);

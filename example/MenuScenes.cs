@@ -60,8 +60,6 @@ public static class MenuScenes
 
 	static Sprite S(string path) => Resources.Load<Sprite>(path);
 
-	static Sprite[] Stars() => new[] { S("WorldMap/Stars1"), S("WorldMap/Stars2"), S("WorldMap/Stars3") };
-
 	// A panel that its "PanelOut" clip hides (UiActivator).
 	static GameObject Panel(string path, Transform root)
 	{
@@ -88,7 +86,6 @@ public static class MenuScenes
 		Build.Ui("LevelMenu/Content", c);
 		var ui = Build.Object("LevelSelection", null, typeof(LevelSelectionUi)).GetComponent<LevelSelectionUi>();
 		ui.levelNames = LevelInfoRepository.levels.Select(l => l.sceneName).ToArray();
-		ui.starsSprites = Stars();
 		ui.buttonPrefab = levelButtonPrefab;
 		Build.Ui("HiScore", c).AddComponent<HiScoreRetriever>();
 		Build.Text("HiScore/PlayerNick", c);
@@ -165,7 +162,7 @@ public static class MenuScenes
 
 		var mc = Build.Object("MapController", null, typeof(MapController)).GetComponent<MapController>();
 		mc.map = map;
-		mc.starsSprites = Stars();
+		mc.starsSprites = new[] { S("WorldMap/Stars1"), S("WorldMap/Stars2"), S("WorldMap/Stars3") };
 		mc.unlockedLevelSprite = S("WorldMap/UnlockedLevel");
 
 		var coins = Panel("NotEnoughCoinsPanel", c);

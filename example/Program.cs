@@ -74,7 +74,7 @@ public static class Host
 					return "";
 				case "click":
 					var path = command.Substring(command.IndexOf(' ') + 1).Trim();
-					var b = GameObject.Find(path)?.GetComponent<Button>();
+					var b = Find(path)?.GetComponent<Button>();
 					if (b == null) return "no active button " + path + "\n";
 					b.onClick.Invoke();
 					Engine.Step(Frame);
@@ -100,7 +100,27 @@ public static class Host
 		}
 	}
 
-	static string Path(Transform t) => t.parent == null ? t.name : Path(t.parent) + "/" + t.name;
+	// A path segment NAME#N is the N-th (from 1) child of that name, where names repeat.
+	static GameObject Find(string path)
+	{
+		if (!path.Contains('#')) return GameObject.Find(path);
+		Transform t = null;
+		foreach (var part in path.Split('/'))
+		{
+			var s = part.Split('#');
+			var kids = t == null ? Object.FindObjectsOfType<Transform>().Where(x => x.parent == null) : Enumerable.Range(0, t.childCount).Select(t.GetChild);
+			t = kids.Where(x => x.name == s[0]).ElementAtOrDefault(s.Length > 1 ? int.Parse(s[1]) - 1 : 0);
+			if (t == null) return null;
+		}
+		return t.gameObject.activeInHierarchy ? t.gameObject : null;
+	}
+
+	static string Path(Transform t)
+	{
+		if (t.parent == null) return t.name;
+		var same = Enumerable.Range(0, t.parent.childCount).Select(t.parent.GetChild).Where(x => x.name == t.name).ToList();
+		return Path(t.parent) + "/" + t.name + (same.Count > 1 ? "#" + (same.IndexOf(t) + 1) : "");
+	}
 
 	static string V(Vector3 v) => string.Format(CultureInfo.InvariantCulture, "({0:0.##}, {1:0.##}, {2:0.##})", v.x, v.y, v.z);
 
@@ -126,6 +146,8 @@ public static class Host
 					var sp = cam.WorldToScreenPoint(p);
 					s.Append(string.Format(CultureInfo.InvariantCulture, " screen {0:0} {1:0}", sp.x, sp.y));
 				}
+				var sr = o.GetComponent<SpriteRenderer>();
+				if (sr != null) s.Append(" sprite " + (sr.sprite?.name ?? "-") + " stars " + (o.transform.Find("Stars")?.GetComponent<SpriteRenderer>()?.sprite?.name ?? "-"));
 				s.Append("\n");
 			}
 		var score = Object.FindObjectOfType<ScoreManager>();

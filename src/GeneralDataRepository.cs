@@ -92,21 +92,20 @@ public class GeneralDataRepository
     }
 
     /// <summary>
-    /// The first level is always unlocked. After the last level is passed this is
-    /// LevelInfoRepository.levels.Length, one past the last index.
+    /// The first level is always unlocked, and the last one at most.
     /// </summary>
     public int GetLastUnlockedLevelIndex() {
         return PlayerPrefs.GetInt(lastUnlockedLevelIndexKey, 0);
     }
 
     /// <summary>
-    /// Passing the last unlocked level unlocks the one after it; passing an older level changes
-    /// nothing.
+    /// Passing the last unlocked level unlocks the one after it; passing an older level, or the
+    /// last one, changes nothing.
     /// </summary>
     public void UnlockNextLevel() {
         int index = GetCurrentLevelIndex();
 
-        if (index >= 0 && index == GetLastUnlockedLevelIndex()) {
+        if (index >= 0 && index == GetLastUnlockedLevelIndex() && NextLevelExists()) {
             PlayerPrefs.SetInt(lastUnlockedLevelIndexKey, index + 1);
         }
     }

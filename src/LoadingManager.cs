@@ -27,14 +27,25 @@ public class LoadingManager : MonoBehaviour
 
         instance = this;
         DontDestroyOnLoad(gameObject);
-        StartCoroutine(RaisePanelDisappearedNextFrame());
+        SceneManager.sceneLoaded += SceneLoaded;
+    }
+
+    void OnDestroy()
+    {
+        SceneManager.sceneLoaded -= SceneLoaded;
     }
 
     public void LoadLevel(string sceneName)
     {
         SceneManager.LoadScene(sceneName);
-        // A load asked for during a frame happens at its end, so the next frame is the new
-        // scene's first one in both cases.
+    }
+
+    /// <summary>
+    /// Every load counts, also those made with SceneManager directly, and the scene this instance
+    /// first wakes in.
+    /// </summary>
+    void SceneLoaded(Scene scene, LoadSceneMode mode)
+    {
         StopAllCoroutines();
         StartCoroutine(RaisePanelDisappearedNextFrame());
     }

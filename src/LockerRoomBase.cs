@@ -50,6 +50,18 @@ public abstract class LockerRoomBase : MonoBehaviour
     }
 
     /// <summary>
+    /// A locker room that sits on a model (the menus' player or rival) dresses it; in a match it
+    /// sits on the GameController and PlayerManager dresses the players.
+    /// </summary>
+    void Start()
+    {
+        SkinnedMeshRenderer model = GetComponent<SkinnedMeshRenderer>();
+
+        if (model != null)
+            EquipPlayer(model);
+    }
+
+    /// <summary>
     /// Needs at least 7 materials: 0 skin, 1 shirt, 2 shorts, 3 boots, 5 crest, 6 hair. Material 4,
     /// the face, is left alone.
     /// </summary>

@@ -79,7 +79,7 @@ public class UniversalChartboostManager : MonoBehaviour
 	}
 
 	void RewardedVideoFinished(string location, string parameter) {
-		if (Chartboost.hasCachedRewardedVideo ("None")) {
+		if (!Chartboost.hasCachedRewardedVideo ("None")) {
 			Chartboost.cacheRewardedVideo ("None");
 		}
 	}
@@ -90,7 +90,7 @@ public class UniversalChartboostManager : MonoBehaviour
 	void RewardedVideoCompleted(int coins) {
 		GeneralDataRepository.instance.coins += coins;
 		CoinsAndStarsPanel.instance.UpdatePanel ();
-		if (Chartboost.hasCachedRewardedVideo ("None")) {
+		if (!Chartboost.hasCachedRewardedVideo ("None")) {
 			Chartboost.cacheRewardedVideo ("None");
 		}
 

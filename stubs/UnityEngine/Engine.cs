@@ -111,6 +111,7 @@ namespace UnityEngine
 			foreach (var g in objects.ToArray()) if (g.transform.p is null && !g.keep && !g.prefab) Kill(g);
 			SceneManager.active = name;
 			Build(build);
+			SceneManager.OnSceneLoaded();
 		}
 
 		internal static void Enable(MonoBehaviour b)

@@ -5,6 +5,8 @@ using System.Collections.Generic;
 
 namespace UnityEngine.SceneManagement
 {
+	public enum LoadSceneMode { Single, Additive }
+
 	public struct Scene
 	{
 		public string name;
@@ -24,5 +26,10 @@ namespace UnityEngine.SceneManagement
 		}
 
 		public static Scene GetActiveScene() => new Scene { name = active };
+
+		// Raised once a loaded scene's objects are awake, before their Start.
+		public static event Events.UnityAction<Scene, LoadSceneMode> sceneLoaded;
+
+		internal static void OnSceneLoaded() => sceneLoaded?.Invoke(GetActiveScene(), LoadSceneMode.Single);
 	}
 }
