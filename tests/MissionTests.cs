@@ -5,15 +5,11 @@ using UnityEngine.UI;
 using Xunit;
 
 // A level played as a user plays it: perks bought on the start panel, Play, taps on teammates, the field and the holder.
-public abstract class PlayTest : GameTest
+public abstract class PlayTest : MatchTest
 {
 	protected const string Canvas = "GameController/Canvas/", Done = Canvas + "MissionCompletedPanel/MissionText";
 
-	protected static ScoreManager Score => Get<ScoreManager>("GameController");
-
-	protected static string Holder => GameObject.FindWithTag("Ball").transform.parent?.name;
-
-	protected static void Play(string scene, PerkId perk = PerkId.None)
+	protected static void PlayWith(string scene, PerkId perk = PerkId.None)
 	{
 		if (perk != PerkId.None)
 		{
@@ -30,26 +26,6 @@ public abstract class PlayTest : GameTest
 		Click(Canvas + "PerkButton");
 		Click(Canvas + "PerkPanel/PerkLetterbox/" + perk + "Button");
 		Click(Canvas + "PerkDescriptionPopup/YellowCard/ConfirmButton");
-	}
-
-	// Taps a teammate and waits until he holds the ball.
-	protected static void PassTo(string player)
-	{
-		Tap(player);
-		for (int i = 0; i < 120 && Holder != player; i++) Wait(Host.Frame);
-		Assert.Equal(player, Holder);
-	}
-
-	protected static void TapField(float x, float z)
-	{
-		Vector3 p = Camera.main.WorldToScreenPoint(new Vector3(x, 0, z));
-		Host.Run(FormattableString.Invariant($"tap {p.x} {p.y}"));
-	}
-
-	protected static void Shoot(float x = 3)
-	{
-		TapField(x, 30);
-		Wait(1);
 	}
 
 	// Waits (at most 5 s) until the condition holds.
@@ -73,7 +49,7 @@ public class MissionTests : PlayTest
 	[Fact]
 	public void AGoalPathEarnsScoreTimeLimitAndOutsideTheAreaAndSavesTheirStars()
 	{
-		Play("Stage 1");
+		PlayWith("Stage 1");
 		PassTo("Player2");
 		PassTo("Player3");
 		Assert.False(Completed(typeof(ScoreMission)));
@@ -83,6 +59,7 @@ public class MissionTests : PlayTest
 		Assert.Equal("Get 12000 points", TextOf(Done));
 		Assert.False(Completed(typeof(TimeLimitMission)) || Completed(typeof(GoalFromOutsideTheAreaMission)));
 		Shoot();
+		Wait(1);
 		Assert.True(Completed(typeof(TimeLimitMission)) && Completed(typeof(GoalFromOutsideTheAreaMission)));
 		Assert.Equal("Score from outside the area", TextOf(Done));
 		Wait(6);
@@ -95,12 +72,13 @@ public class MissionTests : PlayTest
 	[Fact]
 	public void ASlowGoalMissesTheTimeLimitAndItsStar()
 	{
-		Play("Stage 1");
+		PlayWith("Stage 1");
 		Wait(8);
 		PassTo("Player2");
 		PassTo("Player3");
 		PassTo("Player4");
 		Shoot();
+		Wait(1);
 		Assert.False(Completed(typeof(TimeLimitMission)));
 		Wait(6);
 		Assert.Equal(0b110, data.FindLevelDataByLevelName("Stage 1").missionsMask);
@@ -112,7 +90,7 @@ public class MissionTests : PlayTest
 	[Fact]
 	public void TheFirstPassCompletesItsMission()
 	{
-		Play("TutorialStart");
+		PlayWith("TutorialStart");
 		Wait(1);
 		Assert.False(Completed(typeof(FirstPassMission)));
 		PassTo("Player2");
@@ -125,9 +103,10 @@ public class MissionTests : PlayTest
 	[InlineData(false, "Player2", "Player3", "Player4")]
 	public void AGoalWithinTheRequiredPassesCompletesThePassMission(bool completes, params string[] passes)
 	{
-		Play("David_W3_L10"); // Pass 2
+		PlayWith("David_W3_L10"); // Pass 2
 		foreach (var p in passes) PassTo(p);
 		Shoot();
+		Wait(1);
 		Assert.True(GameManager.instance.isGameOver && Active(Canvas + "GoalImage"));
 		Assert.Equal(completes, Completed(typeof(PassMission)));
 	}
@@ -135,7 +114,7 @@ public class MissionTests : PlayTest
 	[Fact]
 	public void ALongPassCompletesTheLongPassMission()
 	{
-		Play("Xevi_StageE03"); // LongPass 1
+		PlayWith("Xevi_StageE03"); // LongPass 1
 		PassTo("Player2");
 		Assert.False(Completed(typeof(LongPassMission)));
 		PassTo("Player4");
@@ -146,7 +125,7 @@ public class MissionTests : PlayTest
 	[Fact]
 	public void AQuickPassCompletesTheComboMission()
 	{
-		Play("Franky_W2L10"); // Combo 2
+		PlayWith("Franky_W2L10"); // Combo 2
 		PassTo("Player2");
 		Wait(1);
 		PassTo("Player3"); // held too long: no combo
@@ -162,7 +141,7 @@ public class MissionTests : PlayTest
 	[InlineData("Xevi_StageX04", typeof(CauseSlidetackleMission))] // CauseSlidetackle 2
 	public void TwoGrazesOrCausedTacklesCompleteTheirMission(string scene, Type type)
 	{
-		Play(scene);
+		PlayWith(scene);
 		int tackles = 0;
 		Score.slidetackleCaused += () => tackles++;
 		PassTo("Player2");
@@ -184,11 +163,12 @@ public class MissionTests : PlayTest
 	[InlineData(3f, false)]
 	public void AGoalOffThePostCompletesPostAndGoal(float shot, bool completes)
 	{
-		Play("StageX03");
+		PlayWith("StageX03");
 		PassTo("Player2");
 		PassTo("Player3");
 		PassTo("Player4");
 		Shoot(shot);
+		Wait(1);
 		Assert.True(Active(Canvas + "GoalImage"));
 		Assert.Equal(completes, Completed(typeof(PostAndGoalMission)));
 	}
@@ -196,7 +176,7 @@ public class MissionTests : PlayTest
 	[Fact]
 	public void TheSecretPlayCompletesWhenItsRunEnds()
 	{
-		Play("Santi_X3");
+		PlayWith("Santi_X3");
 		PassTo("Player2");
 		Wait(1);
 		PassTo("Player3");
@@ -212,7 +192,7 @@ public class MissionTests : PlayTest
 	[InlineData("StageLong05", typeof(BurnGoalkeeperMission))]
 	public void BurningRivalsAndTheGoalkeeperCompleteTheirMissions(string scene, Type type)
 	{
-		Play(scene, PerkId.Fireball);
+		PlayWith(scene, PerkId.Fireball);
 		Tap("Player1");
 		Wait(0.6f);
 		PassTo("Player3");
@@ -220,6 +200,7 @@ public class MissionTests : PlayTest
 		Until(() => GameObject.Find("Rival3").GetComponent<CapsuleCollider>() == null);
 		Assert.False(Completed(type));
 		Shoot();
+		Wait(1);
 		Assert.True(Completed(type));
 		Assert.Equal(Mission(type).translatedDescription, TextOf(Done));
 	}
@@ -228,13 +209,14 @@ public class MissionTests : PlayTest
 	[Fact]
 	public void AWinPastAFrozenGoalkeeperDoesNotBreakHim()
 	{
-		Play("David_W3_L2", PerkId.Freeze);
+		PlayWith("David_W3_L2", PerkId.Freeze);
 		Tap("Player1");
 		Wait(0.6f);
 		PassTo("Player2");
 		PassTo("Player3");
 		PassTo("Player4");
 		Shoot();
+		Wait(1);
 		Assert.True(Active(Canvas + "GoalImage"));
 		Assert.False(Completed(typeof(BreakFrozenRivalsMission)));
 	}

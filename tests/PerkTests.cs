@@ -12,7 +12,7 @@ public class PerkTests : PlayTest
 	{
 		Tap("Player1");
 		Assert.Equal(0.1f, Time.timeScale);
-		Assert.Equal("Player1", Holder);
+		Assert.Equal("Player1", Holder.name);
 		Wait(0.6f);
 	}
 
@@ -55,7 +55,7 @@ public class PerkTests : PlayTest
 	[Fact]
 	public void SlowdownFiredFromTheHolderSlowsTimeUntilItsTimerEnds()
 	{
-		Play("Stage 1", PerkId.Slowdown);
+		PlayWith("Stage 1", PerkId.Slowdown);
 		FirePerk();
 		Assert.Equal(0.6f, Time.timeScale);
 		var timer = Get<Timer>(Canvas + "PerkTimer");
@@ -70,7 +70,7 @@ public class PerkTests : PlayTest
 	[Fact]
 	public void FireballBurnsARivalUntilItsTimerEnds()
 	{
-		Play("Franky_W3L6", PerkId.Fireball); // BurnRivals 2
+		PlayWith("Franky_W3L6", PerkId.Fireball); // BurnRivals 2
 		FirePerk();
 		Assert.True(Fireball.canBurn && Active("FireballLightProjector"));
 		PassTo("Player3");
@@ -87,7 +87,7 @@ public class PerkTests : PlayTest
 	[Fact]
 	public void FreezesIceBreaksOnTouch()
 	{
-		Play("David_W3_L2", PerkId.Freeze);
+		PlayWith("David_W3_L2", PerkId.Freeze);
 		FirePerk();
 		var keeper = GameObject.Find("Goalkeeper");
 		Assert.NotNull(keeper.GetComponent<FreezeTrigger>());
@@ -98,6 +98,7 @@ public class PerkTests : PlayTest
 		PassTo("Player4");
 		int points = Score.points;
 		Shoot(0); // at the goalkeeper
+		Wait(1);
 		Assert.Equal(points + 5000, Score.points);
 		Assert.False(keeper.GetComponent<CapsuleCollider>().enabled);
 		Assert.True(Active(Canvas + "GoalImage"));
@@ -107,15 +108,15 @@ public class PerkTests : PlayTest
 	[Fact]
 	public void MagnetDrawsALooseBallToATeammate()
 	{
-		Play("Stage 1", PerkId.Magnet);
+		PlayWith("Stage 1", PerkId.Magnet);
 		TapField(-4.5f, 6); // wide of Player2
-		Until(() => Holder == "Player2");
+		Until(() => Holder?.name == "Player2");
 	}
 
 	[Fact]
 	public void EasyComboCountsASlowerPassAsACombo()
 	{
-		Play("Stage 1", PerkId.EasyCombo);
+		PlayWith("Stage 1", PerkId.EasyCombo);
 		int combos = 0;
 		Score.comboDone += n => combos++;
 		PassTo("Player2");
