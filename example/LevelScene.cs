@@ -151,10 +151,11 @@ public static class LevelScene
 			image.gameObject.SetActive(false);
 		}
 		var done = Panel("MissionCompletedPanel", c).transform;
+		Add<ClipEnd>(done.gameObject).message = "DisableMissionCompletedPanel";
 		Build.Text("Label", done);
 		Build.Text("MissionText", done);
 		Build.Image("MissionCompletedEffect", c).gameObject.SetActive(false);
-		Build.Image("LongPass", c).gameObject.SetActive(false);
+		Add<ClipEnd>(Panel("LongPass", c));
 		Build.Image("SkipLevelPanel", c);
 		var skip = Panel("SkipLevelPanel/SkipPanel", c).transform;
 		Build.Text("YellowCard/Text", skip);
@@ -327,4 +328,19 @@ public static class LevelScene
 public class ClosesPanel : MonoBehaviour
 {
 	void Awake() => GetComponent<Button>().onClick.AddListener(() => transform.parent.GetComponent<Animator>().SetTrigger("PanelOut"));
+}
+
+// What a shown panel's clip does at its end (there is no playback here): after a while the event it
+// names goes to the GameController, else the panel's UiActivator deactivates it.
+public class ClipEnd : MonoBehaviour
+{
+	public string message;
+
+	void OnEnable() => Invoke("End", 2f);
+
+	void End()
+	{
+		if (message != null) GameObject.FindWithTag("GameController").SendMessage(message);
+		else GetComponent<UiActivator>().Deactivate();
+	}
 }
