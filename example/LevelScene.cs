@@ -102,9 +102,10 @@ public static class LevelScene
 		var level = LevelInfoRepository.levels.First(l => l.sceneName == SceneManager.GetActiveScene().name);
 		MenuScenes.Managers();
 
-		// The game controller and its canvas.
-		var gc = Build.Object("GameController", null, typeof(AudioSource), typeof(GameManager), typeof(UiManager), typeof(ScoreManager),
-			typeof(PlayerManager), typeof(PerkManager), typeof(MissionManager), typeof(PlayerLockerRoom), typeof(RivalLockerRoom),
+		// The game controller and its canvas; PerkManager starts before GameManager so that a perk
+		// unlocked by this level shows the perk button on the start panel.
+		var gc = Build.Object("GameController", null, typeof(AudioSource), typeof(PerkManager), typeof(GameManager), typeof(UiManager),
+			typeof(ScoreManager), typeof(PlayerManager), typeof(MissionManager), typeof(PlayerLockerRoom), typeof(RivalLockerRoom),
 			typeof(SoundManager), typeof(GestureManager));
 		gc.tag = "GameController";
 		var gm = gc.GetComponent<GameManager>();

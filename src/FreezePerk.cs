@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using LinqTools;
 
 public class FreezePerk : SelectablePerk
 {
@@ -55,19 +54,8 @@ public class FreezePerk : SelectablePerk
         model.GetComponent<LookAt>().enabled = false;
         model.GetComponent<Animator>().enabled = false;
 
-        FreezeTrigger freezeTrigger = defender.AddComponent<FreezeTrigger>();
-
-        // FreezeTrigger breaks the ice from a trigger collider; one wider than the body is added
-        // when there is none, so a touch reaches it before the body, which BreakIce switches off.
-        if (!defender.GetComponents<Collider>().Any(c => c.isTrigger))
-        {
-            SphereCollider ice = defender.AddComponent<SphereCollider>();
-            ice.isTrigger = true;
-            ice.center = body.center;
-            ice.radius = body.radius * 2f;
-            // Broken ice does not break again on a later touch.
-            freezeTrigger.iceBroken += (sender, e) => ice.enabled = false;
-        }
+        // FreezeTrigger breaks the ice from the defender's trigger collider, wider than its body.
+        defender.AddComponent<FreezeTrigger>();
     }
 
     public override string Title
