@@ -32,9 +32,7 @@ namespace UnityEngine
         }
 
         public void SetBool(string name, bool value) { parameters[name] = value; }
-        public bool GetBool(string name) { return parameters.TryGetValue(name, out var v) && (bool)v; }
         public void SetInteger(string name, int value) { parameters[name] = value; }
-        public int GetInteger(string name) { return parameters.TryGetValue(name, out var v) ? (int)v : 0; }
         public void SetLookAtPosition(Vector3 position) { lookAtPosition = position; }
         public void SetLookAtWeight(float weight, float bodyWeight) { lookAtWeight = weight; lookAtBodyWeight = bodyWeight; }
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { return new AnimatorStateInfo("Base Layer." + state); }

@@ -7,7 +7,7 @@ using UnityEngine.SceneManagement;
 namespace UnityEngine
 {
 	public enum SystemLanguage { Catalan, ChineseSimplified, English, French, German, Italian, Japanese, Korean, Russian, Spanish }
-	public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
+	public enum NetworkReachability { NotReachable, ReachableViaLocalAreaNetwork }
 	public enum RuntimePlatform { OSXPlayer, IPhonePlayer, Android }
 
 	public static class Application
@@ -18,7 +18,6 @@ namespace UnityEngine
 		public static List<string> openedUrls = new List<string>();
 		public static bool quitCalled;
 
-		public static bool isPlaying => true;
 		public static string loadedLevelName => SceneManager.GetActiveScene().name;
 		public static void OpenURL(string url) => openedUrls.Add(url);
 		public static void Quit() => quitCalled = true;

@@ -15,13 +15,9 @@ namespace UnityEngine
 
 		public bool CompareTag(string t) => go.tag == t;
 		public T GetComponent<T>() => go.GetComponent<T>();
-		public Component GetComponent(System.Type type) => go.GetComponent(type);
-		public T[] GetComponents<T>() => go.GetComponents<T>();
 		public T GetComponentInChildren<T>(bool includeInactive = false) => go.GetComponentInChildren<T>(includeInactive);
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) => go.GetComponentsInChildren<T>(includeInactive);
 		public T GetComponentInParent<T>() => go.GetComponentInParent<T>();
-		public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) =>
-			go.SendMessage(methodName, value, options);
 	}
 
 	public class Behaviour : Component
@@ -56,8 +52,6 @@ namespace UnityEngine
 		}
 
 		public void StopCoroutine(string methodName) => Stop(c => c.name == methodName);
-		public void StopCoroutine(IEnumerator routine) => Stop(c => c.routine == routine);
-		public void StopCoroutine(Coroutine routine) => Stop(c => c == routine);
 		public void StopAllCoroutines() => Stop(c => true);
 
 		void Stop(System.Func<Coroutine, bool> which)
@@ -69,11 +63,6 @@ namespace UnityEngine
 
 		public void InvokeRepeating(string methodName, float time, float repeatRate) =>
 			Engine.timers.Add(new Engine.Timer { owner = this, name = methodName, at = Time.time + time, rate = repeatRate });
-
-		public void CancelInvoke() => Engine.timers.RemoveAll(t => t.owner == this);
-		public void CancelInvoke(string methodName) => Engine.timers.RemoveAll(t => t.owner == this && t.name == methodName);
-		public bool IsInvoking() => Engine.timers.Any(t => t.owner == this);
-		public bool IsInvoking(string methodName) => Engine.timers.Any(t => t.owner == this && t.name == methodName);
 	}
 }
 

@@ -10,7 +10,6 @@ namespace UnityEngine
 		public static List<string> errors = new List<string>();
 
 		public static void Log(object message) => Console.WriteLine(message);
-		public static void LogWarning(object message) => Console.WriteLine("Warning: " + message);
 
 		public static void LogError(object message)
 		{

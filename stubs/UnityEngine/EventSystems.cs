@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's UI event system, written from the scripts' calls: whether a pointer is over
-// the UI is a setting of the host's EventSystem; drag handlers receive the pointer's data.
+// the UI is a setting of the host's EventSystem; the drag handler interfaces only mark the scripts (no drags are sent).
 using System.Linq;
 
 namespace UnityEngine.EventSystems
@@ -25,6 +25,6 @@ namespace UnityEngine.EventSystems
 		public RaycastResult pointerPressRaycast;
 	}
 
-	public interface IBeginDragHandler { void OnBeginDrag(PointerEventData eventData); }
-	public interface IEndDragHandler { void OnEndDrag(PointerEventData eventData); }
+	public interface IBeginDragHandler { }
+	public interface IEndDragHandler { }
 }

@@ -16,8 +16,6 @@ namespace UnityEngine
 		public int layer;
 		public Transform transform { get; }
 
-		public GameObject() : this("New Game Object") { }
-
 		public GameObject(string name, params Type[] components)
 		{
 			this.name = name;
@@ -37,8 +35,6 @@ namespace UnityEngine
 		{
 			if (active != value) Engine.Change(this, () => active = value);
 		}
-
-		public bool CompareTag(string t) => tag == t;
 
 		internal void Attach(Component c)
 		{
@@ -66,7 +62,6 @@ namespace UnityEngine
 
 		public T GetComponent<T>() => comps.OfType<T>().FirstOrDefault();
 		public Component GetComponent(Type type) => comps.FirstOrDefault(type.IsInstanceOfType);
-		public T[] GetComponents<T>() => comps.OfType<T>().ToArray();
 
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false) =>
 			Tree().Where(g => includeInactive || g.activeInHierarchy).SelectMany(g => g.comps.OfType<T>()).ToArray();
@@ -79,8 +74,6 @@ namespace UnityEngine
 				if (t.gameObject.activeInHierarchy && t.gameObject.GetComponent<T>() is T c) return c;
 			return default;
 		}
-
-		public void SendMessage(string methodName, SendMessageOptions options) => SendMessage(methodName, null, options);
 
 		public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
 		{

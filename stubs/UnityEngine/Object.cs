@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's base object (UnityEngine.Object): names, ids, destroyed objects
+// Stand-in for the Unity engine's base object (UnityEngine.Object): names, destroyed objects
 // equal to null, Destroy, Instantiate as a deep copy, FindObjectsOfType, DontDestroyOnLoad.
 // Written from the calls the game's scripts make.
 using System;
@@ -22,7 +22,6 @@ namespace UnityEngine
 			set { if (this is Component c) c.gameObject.name = value; else _name = value; }
 		}
 
-		public int GetInstanceID() => id;
 		internal virtual bool Dead => destroyed;
 		public override string ToString() => name + " (" + GetType().Name + ")";
 		public override bool Equals(object o) => ReferenceEquals(this, o) || o is null && Dead;
@@ -34,7 +33,6 @@ namespace UnityEngine
 			return an || bn ? an && bn : ReferenceEquals(a, b);
 		}
 		public static bool operator !=(Object a, Object b) => !(a == b);
-		public static implicit operator bool(Object o) => o != null;
 
 		public static void Destroy(Object obj, float t = 0f)
 		{
@@ -55,14 +53,10 @@ namespace UnityEngine
 		public static T[] FindObjectsOfType<T>() where T : Object =>
 			Engine.objects.Where(g => g.activeInHierarchy).SelectMany(g => g.comps.OfType<T>()).ToArray();
 
-		public static Object Instantiate(Object original) => Clone(original, null, false, default, default);
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Clone(original, null, true, position, rotation);
-		public static T Instantiate<T>(T original) where T : Object => (T)Clone(original, null, false, default, default);
-		public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Clone(original, parent, false, default, default);
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object => (T)Clone(original, null, true, position, rotation);
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object => (T)Clone(original, parent, true, position, rotation);
+		public static T Instantiate<T>(T original) where T : Object => (T)Clone(original, false, default, default);
+		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object => (T)Clone(original, true, position, rotation);
 
-		static Object Clone(Object original, Transform parent, bool pose, Vector3 position, Quaternion rotation)
+		static Object Clone(Object original, bool pose, Vector3 position, Quaternion rotation)
 		{
 			var src = original as GameObject ?? (original as Component)?.gameObject;
 			if (src is null)
@@ -82,8 +76,7 @@ namespace UnityEngine
 					if (kv.Key is Component c && c is not Transform) CopyFields(c, kv.Value, map);
 				copy.name = src.name + "(Clone)";
 				Transform t = copy.transform, st = src.transform;
-				if (parent is null) { t.localPosition = st.position; t.localRotation = st.rotation; }
-				else t.SetParent(parent, false);
+				t.localPosition = st.position; t.localRotation = st.rotation;
 				if (pose) { t.position = position; t.rotation = rotation; }
 			}
 			finally { Engine.building--; }

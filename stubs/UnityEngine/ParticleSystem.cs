@@ -1,17 +1,15 @@
-// Stand-in for the engine's particle system, written from the scripts' calls: no particles; whether it plays,
-// whether it emits and the mesh it emits from are kept. The module structs write through to the system.
+// Stand-in for the engine's particle system, written from the scripts' calls: no particles; whether it
+// plays (until Stop), whether it emits and the mesh it emits from are kept. The module structs write through to the system.
 namespace UnityEngine
 {
     public class ParticleSystem : Component
     {
-        public bool playOnAwake = true;
         public bool emissionEnabled = true;
         public SkinnedMeshRenderer shapeSkinnedMeshRenderer;
-        bool? playing;
 
-        public bool isPlaying { get { return playing ?? playOnAwake; } }
-        public void Play() { playing = true; }
-        public void Stop() { playing = false; }
+        public bool isPlaying = true;
+
+        public void Stop() { isPlaying = false; }
 
         public EmissionModule emission { get { return new EmissionModule(this); } }
         public ShapeModule shape { get { return new ShapeModule(this); } }

@@ -6,10 +6,10 @@ using System.Collections.Generic;
 
 namespace UnityEngine.Purchasing
 {
-    public enum ProductType { Consumable, NonConsumable }
-    public enum PurchaseProcessingResult { Complete, Pending }
-    public enum PurchaseFailureReason { UserCancelled, PaymentDeclined }
-    public enum InitializationFailureReason { PurchasingUnavailable, NoProductsAvailable }
+    public enum ProductType { Consumable }
+    public enum PurchaseProcessingResult { Complete }
+    public enum PurchaseFailureReason { PaymentDeclined }
+    public enum InitializationFailureReason { NoProductsAvailable }
 
     public static class StoreStandIn
     {
@@ -145,6 +145,5 @@ namespace UnityEngine.Purchasing.Security
     // Receipt of a validated purchase; the scripts import this namespace but validate nothing.
     public interface IPurchaseReceipt
     {
-        string productID { get; }
     }
 }

@@ -23,25 +23,6 @@ namespace UnityEngine
 			AngleAxis(y, Vector3.up) * AngleAxis(x, Vector3.right) * AngleAxis(z, Vector3.forward);
 		public static Quaternion Euler(Vector3 e) => Euler(e.x, e.y, e.z);
 
-		// The inverse of Euler, each angle in [0, 360).
-		public Vector3 eulerAngles
-		{
-			get
-			{
-				float m10 = 2f * (x * y + w * z), m11 = 1f - 2f * (x * x + z * z), c = MathF.Sqrt(m10 * m10 + m11 * m11);
-				float ax = MathF.Atan2(-2f * (y * z - w * x), c), ay, az = 0f;
-				if (c > 1e-4f)
-				{
-					ay = MathF.Atan2(2f * (x * z + w * y), 1f - 2f * (x * x + y * y));
-					az = MathF.Atan2(m10, m11);
-				}
-				else ay = MathF.Atan2(-2f * (x * z - w * y), 1f - 2f * (y * y + z * z));
-				return new Vector3(Deg(ax), Deg(ay), Deg(az));
-			}
-		}
-
-		static float Deg(float rad) { float d = rad * Mathf.Rad2Deg % 360f; d = (d < 0f ? d + 360f : d) + 0f; return d >= 359.9999f ? 0f : d; }
-
 		// A rotation whose forward is the given direction and whose up is as near as it can be to upwards.
 		public static Quaternion LookRotation(Vector3 forward, Vector3 upwards)
 		{

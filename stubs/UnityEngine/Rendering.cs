@@ -30,8 +30,6 @@ namespace UnityEngine
         }
 
         public Material material { get { return materials[0]; } set { materials[0] = value; } }
-
-        public virtual Bounds bounds { get { return new Bounds(transform.position, transform.lossyScale); } }
     }
 
     public class MeshRenderer : Renderer { }
@@ -41,9 +39,8 @@ namespace UnityEngine
     public class SpriteRenderer : Renderer
     {
         public Sprite sprite;
-        public Color color = Color.white;
 
-        public override Bounds bounds
+        public Bounds bounds
         {
             get
             {

@@ -12,8 +12,6 @@ namespace UnityEngine
 
 		public static void Register(string path, Object asset) => assets[path] = asset;
 
-		public static Object Load(string path) => Load<Texture2D>(path) ?? (Object)null;
-
 		public static T Load<T>(string path) where T : Object
 		{
 			if (assets.TryGetValue(path, out var a))
