@@ -55,7 +55,6 @@ public static class LevelScene
 		particles = Prefab("Particles");
 		comboText = Build.Prefab("ComboText", typeof(RectTransform), typeof(Text));
 		coinsPanel = Build.Prefab("NotEnoughCoinsPanel", typeof(RectTransform), typeof(Animator), typeof(UiActivator));
-		Build.Text("YellowCard/Text", coinsPanel.transform, I18n.Translate(StringKey.NotEnoughCoins));
 		Add<ClosesPanel>(Build.Button("CloseButton", coinsPanel.transform, null).gameObject);
 		playerController = new RuntimeAnimatorController { name = "Player" };
 		rivalController = new RuntimeAnimatorController { name = "Rival" };
@@ -99,6 +98,7 @@ public static class LevelScene
 	public static void Make()
 	{
 		MakePrefabs();
+		Build.Text("YellowCard/Text", coinsPanel.transform, I18n.Translate(StringKey.NotEnoughCoins));
 		var level = LevelInfoRepository.levels.First(l => l.sceneName == SceneManager.GetActiveScene().name);
 		MenuScenes.Managers();
 
@@ -299,7 +299,7 @@ public static class LevelScene
 		b.isTrigger = trigger;
 	}
 
-	// The tutorial: its panel, a waypoint that slows time on the second player's run, the first pass's "great".
+	// The tutorial: its panel, waypoints that slow time on the second player's run, the first pass's "great".
 	static void Tutorial(PlayerController[] players, Transform canvas)
 	{
 		var tutorial = Build.Object("InGameTutorial", null, typeof(RectTransform), typeof(Canvas), typeof(TutorialVideoActivator));
@@ -311,12 +311,16 @@ public static class LevelScene
 		Build.Button("CloseButton", panel.transform, video.CloseButtonPressed);
 		var step = Panel("TutorialStep", tutorial.transform);
 		Build.Text("Text", step.transform, I18n.Translate(StringKey.TutorialCombo));
-		var waypoint = At("WaypointTutorial", null, V(-2.5f, 8), typeof(BoxCollider), typeof(WaypointTutorial));
-		Box(waypoint, Vector3.one, Vector3.zero, true);
-		var w = waypoint.GetComponent<WaypointTutorial>();
-		w.TimeSpeed = 0.5f;
-		w.TutorialStep = step;
-		w.collisionSound = Resources.Load<AudioClip>("Sounds/Tutorial");
+		// The slow motion starts at the first waypoint of the second player's run and ends at the next one.
+		foreach (var (z, speed) in new[] { (8f, 0.5f), (8.5f, 1f) })
+		{
+			var waypoint = At("WaypointTutorial", null, V(-2.5f, z), typeof(BoxCollider), typeof(WaypointTutorial));
+			Box(waypoint, Vector3.one, Vector3.zero, true);
+			var w = waypoint.GetComponent<WaypointTutorial>();
+			w.TimeSpeed = speed;
+			w.TutorialStep = step;
+			w.collisionSound = Resources.Load<AudioClip>("Sounds/Tutorial");
+		}
 		var first = Add<FirstPassHandler>(Build.Object("FirstPassHandler"));
 		first.playerTrigger = players[1].GetComponent<ActionTrigger>();
 		first.greatUiTransform = Build.Text("Great", canvas.parent, "Great!").transform;

@@ -24,7 +24,6 @@ public static class MenuScenes
 		Build.Button("LevelButton", levelButtonPrefab.transform, null);
 		Build.Text("LevelButton/Text", levelButtonPrefab.transform);
 		noVideoPanelPrefab = Build.Prefab("NoRewardedVideoAvailablePanel", typeof(RectTransform), typeof(Animator), typeof(UiActivator));
-		Build.Text("Text", noVideoPanelPrefab.transform, I18n.Translate(StringKey.NoRewardedVideoAvailable));
 
 		// What the clouds' "Vanish" clip does at its end.
 		Animator.triggerFired += (a, t) => { if (t == "Vanish") a.GetComponent<WorldMapClouds>()?.Vanish(); };
@@ -43,6 +42,8 @@ public static class MenuScenes
 		var ads = Build.Object("ChartboostManager", null, typeof(UniversalChartboostManager)).GetComponent<UniversalChartboostManager>();
 		ads.locations = new[] { new UniversalChartboostManager.CBLocationConfig { location = "GameOver", secondsBetweenCalls = 60 } };
 		ads.noRewardedVideoAvailablePanelPrefab = noVideoPanelPrefab;
+		// Prefab texts are set for the scene being built, in the language of the moment.
+		Build.Text("Text", noVideoPanelPrefab.transform, I18n.Translate(StringKey.NoRewardedVideoAvailable));
 		var ui = Build.Object("CommonUIAudioManager", null, typeof(AudioSource), typeof(CommonUIAudioManager)).GetComponent<CommonUIAudioManager>();
 		foreach (var f in typeof(CommonUIAudioManager).GetFields())
 			if (f.FieldType == typeof(AudioClip)) f.SetValue(ui, Resources.Load<AudioClip>("Sounds/" + f.Name));

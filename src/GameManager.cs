@@ -57,6 +57,8 @@ public class GameManager : MonoBehaviour
     void Awake()
     {
         instance = this;
+        // A level starts at normal speed, whatever slow motion the last scene left.
+        Time.timeScale = 1f;
         isGameOver = true;
         isRetry = retryRequested;
         retryRequested = false;

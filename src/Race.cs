@@ -1,5 +1,5 @@
 /// <summary>
-/// Each race has an "Alt" twin, which RivalLockerRoom picks when both teams share a race.
+/// Each race has an "Alt" twin; when both teams share a race, RivalLockerRoom gives the rivals the twin.
 /// </summary>
 public enum Race {
 	European,

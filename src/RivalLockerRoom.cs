@@ -23,11 +23,11 @@ public class RivalLockerRoom : LockerRoomBase
 		PlayerLockerRoom plLockerRoom = GetComponent<PlayerLockerRoom>();
 		Race playerRace = plLockerRoom.GetPlayerRace();
 
-		// Avoids both teams having the same race by switching to the matching "Alt" value, which
-		// must exist in Race or Enum.Parse throws.
+		// Avoids both teams having the same race by switching to its twin: the matching "Alt" value,
+		// or the base race when the level's race is already an "Alt" one.
 		if(race == playerRace)
 		{
-			string raceString = race.ToString() + "Alt";
+			string raceString = race.ToString().EndsWith("Alt") ? race.ToString().Replace("Alt", "") : race.ToString() + "Alt";
 			race = (Race)Enum.Parse(typeof(Race), raceString);
 		}
 

@@ -54,4 +54,15 @@ public class LockerRoomTests : MatchTest
 		Assert.True(GameManager.instance.isRetry);
 		AssertDress("Rival1", "WhiteLightSkin", kit.shirtTextureName, kit.shortsTextureName, "DefaultBoots");
 	}
+
+	[Fact]
+	public void APlayerOfTheLevelsAltRaceMeetsRivalsOfItsBaseRace()
+	{
+		Open("LockerRoom");
+		Click("Canvas/Skins/EuropeanAltSkin");
+		Play("Xevi_StageE01", 1); // EuropeanAlt rivals
+		Assert.Equal("LockerRoom/Skins/WhiteSkin", Dress("Rival1")[0]);
+		Assert.Equal("LockerRoom/Skins/WhiteLightSkin", Dress("Player1")[0]);
+		Assert.Empty(Debug.errors);
+	}
 }

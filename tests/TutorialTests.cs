@@ -59,10 +59,23 @@ public class TutorialTests : MatchTest
 		Assert.Contains(Object.FindObjectsOfType<AudioSource>(), a => a.playedClips.Exists(c => c.name == "Sounds/Tutorial"));
 
 		Wait(4); // 2 s of the slowed time
+		Assert.Equal(1f, Time.timeScale); // the run's next waypoint ends the slow motion
 		Assert.False(Active("GameController/Canvas/Great"));
 		PassTo("Player1");
 		PassTo("Player2");
 		Assert.False(Active("GameController/Canvas/Great"));
 		Assert.Empty(Debug.errors);
+	}
+
+	[Fact]
+	public void ALevelStartsAtNormalSpeedWhateverSlowMotionTheLastSceneLeft()
+	{
+		OpenTutorial();
+		Click(Buttons + "PlayButton");
+		PassTo("Player2");
+		Wait(0.4f);
+		Assert.Equal(0.5f, Time.timeScale);
+		Open("Stage 1");
+		Assert.Equal(1f, Time.timeScale);
 	}
 }
