@@ -171,6 +171,8 @@ public static class LevelScene
 		Build.Button("GoToLockerRoomPanel/YellowCard/GoButton", locker, () => LoadingManager.instance.LoadLevel("LockerRoom"));
 		Build.Button("CloseButton", locker, ui.CloseLockerRoomPanelButtonPressed);
 		var rate = Panel("RatePanel", c).transform;
+		Build.Text("TitleText", rate, I18n.Translate(StringKey.RateUs));
+		Build.Text("ContentText", rate, I18n.Translate(StringKey.RateUsContent));
 		for (int i = 1; i <= 5; i++)
 		{
 			int stars = i;

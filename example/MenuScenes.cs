@@ -23,7 +23,7 @@ public static class MenuScenes
 		levelButtonPrefab = Build.Prefab("LevelItem", typeof(RectTransform));
 		Build.Button("LevelButton", levelButtonPrefab.transform, null);
 		Build.Text("LevelButton/Text", levelButtonPrefab.transform);
-		noVideoPanelPrefab = Build.Prefab("NoRewardedVideoAvailablePanel", typeof(RectTransform), typeof(Animator), typeof(UiActivator));
+		noVideoPanelPrefab = Build.Prefab("NoRewardedVideoAvailablePanel", typeof(RectTransform), typeof(Animator), typeof(UiActivator), typeof(ClipEnd));
 
 		// What the clouds' "Vanish" clip does at its end.
 		Animator.triggerFired += (a, t) => { if (t == "Vanish") a.GetComponent<WorldMapClouds>()?.Vanish(); };

@@ -13,8 +13,12 @@ public static class Program
 	public static void Main(string[] args)
 	{
 		Console.WriteLine(Host.Start(args.Length > 0 ? args[0] : "MainScene"));
-		for (string line; (line = Console.ReadLine()) != null && !Host.quit;)
+		for (string line; !Host.quit && (line = Console.ReadLine()) != null;)
+		{
 			Console.Write(Host.Run(line));
+			if (Application.quitCalled) Host.quit = true;
+		}
+		if (Application.quitCalled) Console.WriteLine("the game quit");
 	}
 }
 
@@ -24,11 +28,14 @@ public static class Host
 	public const float Frame = 1 / 60f;
 	public static bool quit;
 	static readonly string[] keyTags = { "Player", "Rival", "Goalkeeper", "Ball", "Goal", "WorldMapButton", "ShopItem" };
+	static readonly string[] slots = { "skin", "shirt", "shorts", "boots", "face", "crest", "hair" };
+	static int urlsShown;
 
 	// Registers the scenes, loads the one given and runs a few frames.
 	public static string Start(string scene)
 	{
 		quit = false;
+		urlsShown = Application.openedUrls.Count;
 		Scenes.RegisterAll();
 		SceneManager.LoadScene(scene);
 		Steps(3);
@@ -76,6 +83,7 @@ public static class Host
 					var path = command.Substring(command.IndexOf(' ') + 1).Trim();
 					var b = Find(path)?.GetComponent<Button>();
 					if (b == null) return "no active button " + path + "\n";
+					if (!b.interactable) return "button not interactable " + path + "\n";
 					b.onClick.Invoke();
 					Engine.Step(Frame);
 					return "";
@@ -133,7 +141,8 @@ public static class Host
 			if (!g.enabled || c == null || !c.enabled) continue;
 			if (g is Text t) s.Append(Path(t.transform) + " = \"" + t.text + "\"\n");
 			else if (g is Image i && (i.sprite != null || i.GetComponent<Button>() != null))
-				s.Append(Path(i.transform) + " = " + (i.sprite == null ? "-" : i.sprite.name) + (i.GetComponent<Button>() != null ? " [button]" : "") + "\n");
+				s.Append(Path(i.transform) + " = " + (i.sprite == null ? "-" : i.sprite.name) + (i.GetComponent<Button>() == null ? ""
+					: i.GetComponent<Button>().interactable ? " [button]" : " [button, not interactable]") + "\n");
 		}
 		var cam = Camera.main;
 		foreach (var tag in keyTags)
@@ -150,6 +159,11 @@ public static class Host
 				if (sr != null) s.Append(" sprite " + (sr.sprite?.name ?? "-") + " stars " + (o.transform.Find("Stars")?.GetComponent<SpriteRenderer>()?.sprite?.name ?? "-"));
 				s.Append("\n");
 			}
+		// The models' textures by material slot: the footballers' and the menus' models.
+		foreach (var r in Object.FindObjectsOfType<SkinnedMeshRenderer>())
+			s.Append("dress " + Path(r.transform) + ": " + string.Join(", ", r.materials.Select((m, i) => slots[i] + " " + (m.mainTexture?.name ?? "-"))) + "\n");
+		foreach (var url in Application.openedUrls.Skip(urlsShown)) s.Append("opened " + url + "\n");
+		urlsShown = Application.openedUrls.Count;
 		var score = Object.FindObjectOfType<ScoreManager>();
 		if (score != null) s.Append("score " + score.points + "\n");
 		var data = GeneralDataRepository.instance;

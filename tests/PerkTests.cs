@@ -49,7 +49,7 @@ public class PerkTests : PlayTest
 		Click(Canvas + "PerkDescriptionPopup/YellowCard/ConfirmButton");
 		Assert.Equal(20, data.coins);
 		Assert.Equal(PerkId.Slowdown, PerkManager.selectedPerkId);
-		Assert.False(Get<UnityEngine.UI.Button>(Canvas + "PerkButton").interactable);
+		Assert.Equal("button not interactable " + Canvas + "PerkButton\n", Run("click " + Canvas + "PerkButton"));
 	}
 
 	[Fact]

@@ -13,8 +13,10 @@ namespace Prime31
 		static HashSet<string> cachedInterstitials = new HashSet<string>();
 		static HashSet<string> cachedRewardedVideos = new HashSet<string>();
 
-		// Setting: the reward that a completed rewarded video reports.
-		public static int rewardedVideoCoins = defaultRewardedVideoCoins;
+		// Settings: the reward that a completed rewarded video reports (REWARDED_VIDEO_COINS at start), and
+		// whether the service has no ad to give (ADS_NO_FILL=1 at start): then nothing is ever cached.
+		public static int rewardedVideoCoins = int.TryParse(Environment.GetEnvironmentVariable("REWARDED_VIDEO_COINS"), out var coins) ? coins : defaultRewardedVideoCoins;
+		public static bool noFill = Environment.GetEnvironmentVariable("ADS_NO_FILL") == "1";
 		// Every interstitial shown, by location, in order.
 		public static List<string> shownInterstitials = new List<string>();
 
@@ -27,7 +29,10 @@ namespace Prime31
 			Console.WriteLine("Ads started for app " + androidAppId);
 		}
 
-		public static void cacheInterstitial(string location) => cachedInterstitials.Add(location);
+		public static void cacheInterstitial(string location)
+		{
+			if (!noFill) cachedInterstitials.Add(location);
+		}
 
 		public static bool hasCachedInterstitial(string location) => cachedInterstitials.Contains(location);
 
@@ -39,7 +44,10 @@ namespace Prime31
 			didFinishInterstitialEvent?.Invoke(location, "dismiss");
 		}
 
-		public static void cacheRewardedVideo(string location) => cachedRewardedVideos.Add(location);
+		public static void cacheRewardedVideo(string location)
+		{
+			if (!noFill) cachedRewardedVideos.Add(location);
+		}
 
 		public static bool hasCachedRewardedVideo(string location) => cachedRewardedVideos.Contains(location);
 
@@ -51,9 +59,10 @@ namespace Prime31
 			didFinishRewardedVideoEvent?.Invoke(location, "dismiss");
 		}
 
-		// Forgets what was cached and shown and restores the reward (tests call it between tests).
+		// Forgets what was cached and shown and restores the reward and the fill (tests call it between tests).
 		public static void Reset()
 		{
+			noFill = false;
 			cachedInterstitials.Clear();
 			cachedRewardedVideos.Clear();
 			shownInterstitials.Clear();

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's Application: system language (a setting, by default from LANG), the
-// loaded scene's name, OpenURL and Quit recorded for the host and tests. Written from the scripts' calls.
+// network (a setting, by default from OFFLINE), the loaded scene's name, OpenURL and Quit recorded for the host and tests. Written from the scripts' calls.
 using System;
 using System.Collections.Generic;
 using UnityEngine.SceneManagement;
@@ -13,7 +13,9 @@ namespace UnityEngine
 	public static class Application
 	{
 		public static SystemLanguage systemLanguage = FromLang(Environment.GetEnvironmentVariable("LANG") ?? "");
-		public static NetworkReachability internetReachability = NetworkReachability.ReachableViaLocalAreaNetwork;
+		// Setting: OFFLINE=1 makes the device offline.
+		public static NetworkReachability internetReachability = Environment.GetEnvironmentVariable("OFFLINE") == "1"
+			? NetworkReachability.NotReachable : NetworkReachability.ReachableViaLocalAreaNetwork;
 		public static RuntimePlatform platform = RuntimePlatform.Android;
 		public static List<string> openedUrls = new List<string>();
 		public static bool quitCalled;
