@@ -39,7 +39,10 @@ public static class MenuScenes
 	// duplicates go away in Awake); the UI sounds manager belongs to each scene. The menus add the music.
 	public static void Managers()
 	{
-		Build.Object("LoadingManager", null, typeof(LoadingManager));
+		var loading = Build.Object("LoadingManager", null, typeof(Canvas), typeof(LoadingManager)).GetComponent<LoadingManager>();
+		loading.panel = Panel("LoadingPanel", loading.transform);
+		loading.panel.AddComponent<UnityEngine.UI.Image>().sprite = S("Loading/LoadingPanel");
+		loading.panel.SetActive(false);
 		var ads = Build.Object("ChartboostManager", null, typeof(UniversalChartboostManager)).GetComponent<UniversalChartboostManager>();
 		ads.locations = new[] { new UniversalChartboostManager.CBLocationConfig { location = "GameOver", secondsBetweenCalls = 60 } };
 		ads.noRewardedVideoAvailablePanelPrefab = noVideoPanelPrefab;

@@ -4,16 +4,22 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 
 /// <summary>
-/// Loads scenes and tells when a newly loaded scene has started. One instance is kept across
-/// scenes; the copies that later scenes bring destroy themselves.
+/// Loads scenes behind a loading panel and tells when the panel has gone from a newly started scene.
+/// One instance is kept across scenes with its panel; the copies that later scenes bring destroy themselves.
 /// </summary>
 public class LoadingManager : MonoBehaviour
 {
     public static LoadingManager instance { get; private set; }
 
     /// <summary>
-    /// Raised one frame after a scene is loaded, once its objects' Start has run, so listeners that
-    /// subscribe in Start hear it. Also raised for the scene the first instance wakes in.
+    /// The loading panel, a child of this object; its "PanelOut" clip ends in UiActivator.Deactivate.
+    /// </summary>
+    public GameObject panel;
+
+    /// <summary>
+    /// Raised when the loading panel has gone from a newly loaded scene, after its objects' Start has
+    /// run, so listeners that subscribe in Start hear it. A scene loaded without the panel (with
+    /// SceneManager directly, or the scene the first instance wakes in) raises it one frame after loading.
     /// </summary>
     public event Action panelDisappeared;
 
@@ -28,6 +34,7 @@ public class LoadingManager : MonoBehaviour
         instance = this;
         DontDestroyOnLoad(gameObject);
         SceneManager.sceneLoaded += SceneLoaded;
+        panel.GetComponent<UiActivator>().deactivated += OnPanelDisappeared;
     }
 
     void OnDestroy()
@@ -37,6 +44,7 @@ public class LoadingManager : MonoBehaviour
 
     public void LoadLevel(string sceneName)
     {
+        panel.SetActive(true);
         SceneManager.LoadScene(sceneName);
     }
 
@@ -47,13 +55,16 @@ public class LoadingManager : MonoBehaviour
     void SceneLoaded(Scene scene, LoadSceneMode mode)
     {
         StopAllCoroutines();
-        StartCoroutine(RaisePanelDisappearedNextFrame());
+        StartCoroutine(HidePanelNextFrame());
     }
 
-    IEnumerator RaisePanelDisappearedNextFrame()
+    IEnumerator HidePanelNextFrame()
     {
         yield return null;
-        OnPanelDisappeared();
+        if (panel.activeSelf)
+            panel.GetComponent<Animator>().SetTrigger("PanelOut");
+        else
+            OnPanelDisappeared();
     }
 
     protected virtual void OnPanelDisappeared()

@@ -81,6 +81,10 @@ public class MainMenuTests : GameTest
 		Assert.Equal("TutorialStart", Scene);
 		Assert.Empty(Object.FindObjectsOfType<MusicManager>());
 		Assert.Same(loading, Object.FindObjectsOfType<LoadingManager>().Single());
+		Assert.True(Active("LoadingManager/LoadingPanel"), "the loading panel is up while the level starts");
+		Assert.False(Active("InGameTutorial/Panel"));
+		Wait(0.5f);
+		Assert.False(Active("LoadingManager/LoadingPanel"));
 		Assert.True(Active("InGameTutorial/Panel"), "the tutorial opens once the loading panel is gone");
 
 		Click("GameController/Canvas/ButtonsPanel/BackButton");
