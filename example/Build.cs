@@ -20,6 +20,15 @@ public static class Build
 		return t.gameObject;
 	}
 
+	// Gives the UI object at path a rect on the screen: its centre x y from its parent's centre, its size w h.
+	public static GameObject Rect(string path, Transform root, float x, float y, float w, float h)
+	{
+		var t = (RectTransform)Ui(path, root).transform;
+		t.anchoredPosition = new Vector2(x, y);
+		t.sizeDelta = new Vector2(w, h);
+		return t.gameObject;
+	}
+
 	public static Text Text(string path, Transform root, string text = "")
 	{
 		var go = Ui(path, root);

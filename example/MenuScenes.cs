@@ -84,6 +84,7 @@ public static class MenuScenes
 	{
 		var c = Common();
 		Build.Ui("LevelMenu/Content", c);
+		Build.Rect("LevelMenu", c, 0, 0, 300, 400).AddComponent<ScrollRectHack>();
 		var ui = Build.Object("LevelSelection", null, typeof(LevelSelectionUi)).GetComponent<LevelSelectionUi>();
 		ui.levelNames = LevelInfoRepository.levels.Select(l => l.sceneName).ToArray();
 		ui.buttonPrefab = levelButtonPrefab;
@@ -151,7 +152,7 @@ public static class MenuScenes
 			b.transform.localPosition = new Vector3((i % 4 - 1.5f) * 5, 8 + 5 * i, 0);
 			b.transform.localScale = new Vector3(3, 3, 1);
 			b.GetComponent<SpriteRenderer>().sprite = S("WorldMap/LockedLevel");
-			Build.Text("Number", b.transform).gameObject.AddComponent<Canvas>();
+			Build.Text("Number", b.transform).gameObject.AddComponent<Canvas>().renderMode = RenderMode.WorldSpace;
 			Build.Object("Stars", b.transform, typeof(SpriteRenderer));
 			if (clouds == null) continue;
 			clouds.layer = 9;
@@ -184,6 +185,12 @@ public static class MenuScenes
 		Build.Button("LockerRoomButton", c, mc.LockerRoomButtonPressed);
 		Build.Button("StoreButton", c, mc.StoreButtonPressed);
 		Build.Button("RewardedVideoButton", c, mc.ShowRewardedVideo);
+		// The coins and stars at the top left and the buttons along the bottom leave the map free; the panels fill the screen.
+		Build.Rect("CoinsAndStarsPanel", c, -160, 370, 160, 60);
+		Build.Rect("BackButton", c, -180, -370, 120, 60);
+		Build.Rect("LockerRoomButton", c, -60, -370, 120, 60);
+		Build.Rect("StoreButton", c, 60, -370, 120, 60);
+		Build.Rect("RewardedVideoButton", c, 180, -370, 120, 60);
 		mc.levelStopperUi = stopper;
 		mc.notEnoughCoinsUi = coins;
 		mc.insufficientLevelsAndCupsPanel = insufficient.transform;

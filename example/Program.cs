@@ -63,10 +63,11 @@ public static class Host
 					return "";
 				case "drag":
 					Vector2 from = new Vector2(F(a[1]), F(a[2])), to = new Vector2(F(a[3]), F(a[4])), last = from;
+					int moves = a.Length > 5 ? (int)Math.Round(F(a[5]) / Frame) : 5;
 					Touch(from, TouchPhase.Began);
-					for (int i = 1; i <= 5; i++)
+					for (int i = 1; i <= moves; i++)
 					{
-						var q = Vector2.Lerp(from, to, i / 5f);
+						var q = Vector2.Lerp(from, to, i / (float)moves);
 						Touch(q, TouchPhase.Moved, q - last);
 						last = q;
 					}

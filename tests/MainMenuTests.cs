@@ -30,6 +30,16 @@ public class MainMenuTests : GameTest
 	}
 
 	[Fact]
+	public void ADragOfAboutAThirdOfASecondOnALevelButtonLoadsItsLevel()
+	{
+		Open("MainScene");
+		Run("drag 240 400 240 380 0.2");
+		Assert.Equal("MainScene", Scene);
+		Run("drag 240 400 240 380 0.37");
+		Assert.Equal(LevelInfoRepository.levels[0].sceneName, Scene);
+	}
+
+	[Fact]
 	public void WinningTheLastLevelUnlocksNothingMoreAndTheListHasEveryLevel()
 	{
 		int last = LevelInfoRepository.levels.Length - 1;

@@ -51,6 +51,22 @@ public class WorldMapTests : GameTest
 	}
 
 	[Fact]
+	public void ATapBehindAnOpenPanelDoesNothing()
+	{
+		OpenMap(3);
+		Tap(Buttons + "Level5");
+		Tap(Buttons + "Level3");
+		Wait(1);
+		Assert.Equal("WorldMap", Scene);
+		Assert.True(Active("Canvas/InsufficientLevelsAndCupsPanel"));
+		Click("Canvas/InsufficientLevelsAndCupsPanel/AcceptButton");
+		Wait(1);
+		Tap(Buttons + "Level3");
+		Wait(1);
+		Assert.Equal("Stage 1", Scene);
+	}
+
+	[Fact]
 	public void ADragScrollsTheMapBetweenItsBottomAndTheFirstStopper()
 	{
 		OpenMap(0);
