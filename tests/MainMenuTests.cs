@@ -86,6 +86,7 @@ public class MainMenuTests : GameTest
 		Assert.Same(music, Object.FindObjectsOfType<MusicManager>().Single());
 		Assert.True(music.GetComponent<AudioSource>().isPlaying);
 
+		Wait(0.6f); // the loading panel takes the taps until it goes
 		Tap("WorldMapButtons/Level1");
 		Wait(0.6f);
 		Assert.Equal("TutorialStart", Scene);
