@@ -94,6 +94,14 @@ public static class LevelScene
 		return g.GetComponent<T>();
 	}
 
+	// A path of one waypoint, which a trigger starts.
+	static Path Route(string name, Vector3 end)
+	{
+		var p = Add<Path>(At(name, null, end));
+		At("Waypoint", p.transform, end);
+		return p;
+	}
+
 	static Vector3 V(float x, float z) => new Vector3(x, 1, z);
 
 	public static void Make()
@@ -225,11 +233,29 @@ public static class LevelScene
 			Footballer<PlayerController>("Player2", "Player", V(-2.5f, 6), V(-2.5f, 8)),
 			Footballer<PlayerController>("Player3", "Player", V(2.5f, 12), V(2.5f, 14)),
 			Footballer<PlayerController>("Player4", "Player", V(0, 20)),
+			Footballer<PlayerController>("Player5", "Player", V(-3, 23)),
 		};
 		players[3].mesh = PlayerBase.ModelType.fat;
-		Footballer<RivalController>("Rival1", "Rival", V(-5, 8), V(-5, 6), V(-5, 11));
-		Footballer<RivalController>("Rival2", "Rival", V(5, 16), V(5, 14), V(5, 18));
+		// Player5 stands in the penalty area; Player4's ball starts his run up it. His own ball sets every rival
+		// but Rival3 chasing him, and Player2's ball sends Rival1 up the left wing.
+		players[4].triggerObject = players[3].GetComponent<ActionTrigger>();
+		players[4].GetComponent<PathContainer>().triggerPath = Route("Player5Run", V(-3, 25));
+		var toPlayer5 = new[] { players[4].GetComponent<ActionTrigger>() };
+		var rival1 = Footballer<RivalController>("Rival1", "Rival", V(-5, 8), V(-5, 6), V(-5, 11));
+		rival1.chaseObjects = toPlayer5;
+		rival1.triggerObjects = new[] { players[1].GetComponent<ActionTrigger>() };
+		rival1.GetComponent<PathContainer>().triggerPath = Route("Rival1Run", V(-6, 16));
+		Footballer<RivalController>("Rival2", "Rival", V(5, 16), V(5, 14), V(5, 18)).chaseObjects = toPlayer5;
 		Footballer<RivalController>("Rival3", "Rival", V(-4, 14)).chaseObjects = new[] { players[3].GetComponent<ActionTrigger>() };
+		// As many more rivals as the level's missions graze, burn or make slide tackle, on an arc up and left of
+		// Player5's ball at the end of his run: they reach it together, and his shot or pass dodges them all.
+		int ring = level.missionsInfo.Where(m => m.missionType == MissionType.Graze || m.missionType == MissionType.BurnRivals
+			|| m.missionType == MissionType.CauseSlidetackle).Select(m => m.required).DefaultIfEmpty().Max();
+		for (int i = 0; i < ring; i++)
+		{
+			float a = (120 + 80 * (i + 0.5f) / ring) * Mathf.Deg2Rad;
+			Footballer<RivalController>("Rival" + (i + 4), "Rival", V(-3 + 4 * MathF.Cos(a), 25.75f + 4 * MathF.Sin(a))).chaseObjects = toPlayer5;
+		}
 		Footballer<Goalkeeper>("Goalkeeper", "Goalkeeper", V(0, 28.5f));
 
 		var ball = At("Ball", players[0].transform, V(0, 0.75f), typeof(Rigidbody), typeof(SphereCollider), typeof(TrailRenderer), typeof(Ball), typeof(FireballTrigger));
@@ -242,6 +268,7 @@ public static class LevelScene
 		ballTrigger.GetComponent<SphereCollider>().radius = 1.5f;
 		ballTrigger.GetComponent<SphereCollider>().isTrigger = true;
 		Build.Object("BallShadow", ball.transform, typeof(MeshRenderer), typeof(FollowerShadow));
+		Add<FollowTarget>(pm.fireballLightProjector).target = ball.transform;
 
 		var goal = At("Goal", null, V(0, 30), typeof(BoxCollider), typeof(Goal), typeof(GoalActivator));
 		goal.tag = "Goal";
@@ -263,7 +290,7 @@ public static class LevelScene
 		Build.Object("RivalGoal", Build.Object("Field", null, typeof(Field)).transform);
 		Add<FieldParticles>(Build.Object("FieldParticles")).fieldParticlesPrefab = particles;
 
-		var cam = At("Main Camera", null, new Vector3(0, 15, 4), typeof(Camera), typeof(FollowerCamera));
+		var cam = At("Main Camera", null, new Vector3(0, 22, 4), typeof(Camera), typeof(FollowerCamera));
 		cam.tag = "MainCamera";
 		cam.transform.rotation = Quaternion.Euler(90, 0, 0);
 		foreach (var n in new[] { "ParticleRaindrops", "ParticleRainLondoninGame" })

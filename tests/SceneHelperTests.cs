@@ -10,11 +10,11 @@ public class SceneHelperTests : MatchTest
 		PassTo("Player4");
 		Wait(1);
 		var cam = Camera.main.transform;
-		Assert.Equal(new Vector3(0, 15, 24), cam.position); // 4 ahead of him
+		Assert.Equal(new Vector3(0, 22, 24), cam.position); // 4 ahead of him
 		Shoot();
 		Wait(2);
 		Assert.True(GameObject.FindWithTag("Stadium").transform.Find("Grades").gameObject.activeSelf);
-		Assert.True(cam.position.y < 15 && cam.position.z < 24, "camera at " + cam.position);
+		Assert.True(cam.position.y < 22 && cam.position.z < 24, "camera at " + cam.position);
 		Assert.True(cam.forward.z > 0.1f, "camera looks along " + cam.forward);
 	}
 
