@@ -158,6 +158,22 @@ public class MissionTests : PlayTest
 		Assert.Equal(Mission(type).translatedDescription, TextOf(Done));
 	}
 
+	// Player5's ball brings the level's two slide tacklers to him together: his shot dodges both and wins.
+	[Fact]
+	public void TwoCausedTacklesThenAGoalWinTheMatch()
+	{
+		PlayWith("Xevi_StageX04"); // CauseSlidetackle 2
+		int tackles = 0;
+		Score.slidetackleCaused += () => tackles++;
+		PassTo("Player4");
+		PassTo("Player5");
+		Until(() => tackles == 2);
+		Shoot();
+		Wait(6);
+		Assert.True(Active(Canvas + "WinPanel"));
+		Assert.True(Completed(typeof(CauseSlidetackleMission)));
+	}
+
 	[Theory]
 	[InlineData(3.4f, true)]
 	[InlineData(3f, false)]
