@@ -248,13 +248,13 @@ public static class LevelScene
 		Footballer<RivalController>("Rival2", "Rival", V(5, 16), V(5, 14), V(5, 18)).chaseObjects = toPlayer5;
 		Footballer<RivalController>("Rival3", "Rival", V(-4, 14)).chaseObjects = new[] { players[3].GetComponent<ActionTrigger>() };
 		// As many more rivals as the level's missions graze, burn or make slide tackle, on an arc up and left of
-		// Player5's ball at the end of his run: they reach it together, and his shot or pass dodges them all.
+		// Player5's ball where his run stops: they reach it together, and his shot or pass dodges them all.
 		int ring = level.missionsInfo.Where(m => m.missionType == MissionType.Graze || m.missionType == MissionType.BurnRivals
 			|| m.missionType == MissionType.CauseSlidetackle).Select(m => m.required).DefaultIfEmpty().Max();
 		for (int i = 0; i < ring; i++)
 		{
 			float a = (120 + 80 * (i + 0.5f) / ring) * Mathf.Deg2Rad;
-			Footballer<RivalController>("Rival" + (i + 4), "Rival", V(-3 + 4 * MathF.Cos(a), 25.75f + 4 * MathF.Sin(a))).chaseObjects = toPlayer5;
+			Footballer<RivalController>("Rival" + (i + 4), "Rival", V(-3 + 4 * MathF.Cos(a), 25.45f + 4 * MathF.Sin(a))).chaseObjects = toPlayer5;
 		}
 		Footballer<Goalkeeper>("Goalkeeper", "Goalkeeper", V(0, 28.5f));
 
