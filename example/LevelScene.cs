@@ -35,6 +35,7 @@ public static class LevelScene
 		var m = Build.Prefab(name, typeof(Animator), typeof(LookAt));
 		Parts(m.transform);
 		Build.Object("ShadowPlane", m.transform, typeof(MeshRenderer));
+		Add<RagdollActivator>(m).ragdoll = m.transform.Find("Character1_Reference").gameObject;
 		return m;
 	}
 
@@ -60,6 +61,9 @@ public static class LevelScene
 		playerController = new RuntimeAnimatorController { name = "Player" };
 		rivalController = new RuntimeAnimatorController { name = "Rival" };
 		rivalController.behaviours["Grazed"] = new GrazeDetection();
+		playerController.behaviours["Win"] = new RandomAnimationSelector { animationParamName = "WinAnimation", animationCount = 3 };
+		// What the burn clip does at its end (a clip event): the body falls as a ragdoll.
+		Animator.triggerFired += (a, t) => { if (t == "Burned" && a.isActiveAndEnabled) a.GetComponent<RagdollActivator>()?.Invoke("ActivateRagdoll", 1f); };
 		keeperController = new RuntimeAnimatorController { name = "Goalkeeper" };
 	}
 
@@ -259,6 +263,7 @@ public static class LevelScene
 		var stadium = Build.Object(level.stadiumName);
 		stadium.tag = "Stadium";
 		Build.Object("Grades", stadium.transform).SetActive(false);
+		Build.Object("Boards", stadium.transform, typeof(MeshRenderer), typeof(ScrollingUVs));
 		Build.Object("MudPlane", Build.Object("GroundWithLines", stadium.transform).transform, typeof(Animator)).SetActive(false);
 		Build.Object("RivalGoal", Build.Object("Field", null, typeof(Field)).transform);
 		Add<FieldParticles>(Build.Object("FieldParticles")).fieldParticlesPrefab = particles;

@@ -93,7 +93,15 @@ public static class MenuScenes
 		var social = Build.Object("SocialManager", null, typeof(SocialManager)).GetComponent<SocialManager>();
 		Build.Button("LeaderboardButton", c, social.OnLeaderboardButtonPressed);
 		Build.Button("PlayButton", c, () => Go("WorldMap"));
-		Model("Rival").AddComponent<MainSceneRivalLockerRoom>();
+		var rival = Model("Rival");
+		rival.AddComponent<MainSceneRivalLockerRoom>();
+		// The rival walks in along his path as the menu opens.
+		var path = Build.Object("Path", rival.transform, typeof(Path)).GetComponent<Path>();
+		Build.Object("Waypoint", path.transform).transform.position = new Vector3(2, 0, 0);
+		Build.Object("Waypoint", path.transform).transform.position = new Vector3(2, 0, -2);
+		var walker = rival.AddComponent<SimplePathFollower>();
+		walker.path = path;
+		walker.Invoke("Run", 0f);
 	}
 
 	static GameObject Model(string name)

@@ -150,6 +150,12 @@ public static class Host
 				if (sr != null) s.Append(" sprite " + (sr.sprite?.name ?? "-") + " stars " + (o.transform.Find("Stars")?.GetComponent<SpriteRenderer>()?.sprite?.name ?? "-"));
 				s.Append("\n");
 			}
+		foreach (var u in Object.FindObjectsOfType<ScrollingUVs>())
+			s.Append(Path(u.transform) + " uv offset " + V(u.GetComponent<Renderer>().materials[u.materialIndex].GetTextureOffset(u.textureName)) + "\n");
+		foreach (var a in Object.FindObjectsOfType<Animator>())
+			foreach (var p in a.parameters.Where(x => x.Value is int)) s.Append(Path(a.transform) + " " + p.Key + " " + p.Value + "\n");
+		foreach (var r in Object.FindObjectsOfType<RagdollActivator>().Where(r => r.ragdoll.activeSelf)) s.Append(Path(r.transform) + " ragdoll\n");
+		foreach (var f in Object.FindObjectsOfType<SimplePathFollower>()) s.Append(Path(f.transform) + " walks at " + V(f.transform.position) + "\n");
 		var score = Object.FindObjectOfType<ScoreManager>();
 		if (score != null) s.Append("score " + score.points + "\n");
 		var data = GeneralDataRepository.instance;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-public class SceneHelperTests : MatchTest
+public class SceneHelperTests : PlayTest
 {
 	[Fact]
 	public void TheCameraFollowsTheHolderAndFocusesTheGoalOnAWin()
@@ -32,5 +32,27 @@ public class SceneHelperTests : MatchTest
 		Wait(0.5f);
 		Assert.Equal(new Vector2(0.71f, 0.72f), Face("Rival3")); // happy: the rivals won
 		Assert.Equal(new Vector2(0.05f, 0.38f), Face("Player4")); // sad
+	}
+
+	[Fact]
+	public void BoardsScrollABurnedRivalFallsWinnersCelebrateAndTheMenuRivalWalks()
+	{
+		PlayWith("Stage 1", PerkId.Fireball);
+		Tap("Player1"); // fires the fireball
+		Wait(0.6f);
+		Assert.True(GameObject.FindWithTag("Stadium").transform.Find("Boards").GetComponent<Renderer>().materials[0].mainTextureOffset.x > 0);
+		PassTo("Player3");
+		PassTo("Player4");
+		Until(() => GameObject.Find("Rival3").GetComponent<RivalController>() == null); // he comes for Player4 and burns
+		Wait(1); // the burn clip's end
+		var rival = GameObject.Find("Rival3/TikiPlayer");
+		Assert.True(rival.GetComponent<RagdollActivator>().ragdoll.activeSelf);
+		Assert.False(rival.GetComponent<Animator>().enabled);
+		Shoot();
+		Wait(1);
+		Assert.InRange((int)Get<Animator>("Player4/TikiPlayer").parameters["WinAnimation"], 0, 2);
+		Open("MainScene");
+		Wait(2);
+		Assert.True(Vector3.Distance(GameObject.Find("Rival").transform.position, new Vector3(2, 0, -2)) < 0.5f);
 	}
 }
