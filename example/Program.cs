@@ -165,6 +165,12 @@ public static class Host
 			s.Append("dress " + Path(r.transform) + ": " + string.Join(", ", r.materials.Select((m, i) => slots[i] + " " + (m.mainTexture?.name ?? "-"))) + "\n");
 		foreach (var url in Application.openedUrls.Skip(urlsShown)) s.Append("opened " + url + "\n");
 		urlsShown = Application.openedUrls.Count;
+		foreach (var u in Object.FindObjectsOfType<ScrollingUVs>())
+			s.Append(Path(u.transform) + " uv offset " + V(u.GetComponent<Renderer>().materials[u.materialIndex].GetTextureOffset(u.textureName)) + "\n");
+		foreach (var a in Object.FindObjectsOfType<Animator>())
+			foreach (var p in a.parameters.Where(x => x.Value is int)) s.Append(Path(a.transform) + " " + p.Key + " " + p.Value + "\n");
+		foreach (var r in Object.FindObjectsOfType<RagdollActivator>().Where(r => r.ragdoll.activeSelf)) s.Append(Path(r.transform) + " ragdoll\n");
+		foreach (var f in Object.FindObjectsOfType<SimplePathFollower>()) s.Append(Path(f.transform) + " walks at " + V(f.transform.position) + "\n");
 		var score = Object.FindObjectOfType<ScoreManager>();
 		if (score != null) s.Append("score " + score.points + "\n");
 		var data = GeneralDataRepository.instance;
