@@ -253,15 +253,23 @@ public static class LevelScene
 		rival1.GetComponent<PathContainer>().triggerPath = Route("Rival1Run", V(-6, 16));
 		Footballer<RivalController>("Rival2", "Rival", V(5, 16), V(5, 14), V(5, 18)).chaseObjects = toPlayer5;
 		Footballer<RivalController>("Rival3", "Rival", V(-4, 14)).chaseObjects = new[] { players[3].GetComponent<ActionTrigger>() };
-		// As many more rivals as the level's missions graze, burn or make slide tackle, on an arc up and left of
-		// Player5's ball where his run stops: they reach it together, and his shot or pass dodges them all.
+		// As many more rivals as the level's missions graze, burn or make slide tackle, on an arc round the left of
+		// Player5's ball where his run stops: they reach it together, and his shot or pass dodges them all. Each
+		// stands over 2 m along x or z from the others, so that their 1 m triggers don't touch (a touch breaks a
+		// frozen one's ice): the arc widens until they all fit.
 		int ring = level.missionsInfo.Where(m => m.missionType == MissionType.Graze || m.missionType == MissionType.BurnRivals
 			|| m.missionType == MissionType.CauseSlidetackle).Select(m => m.required).DefaultIfEmpty().Max();
-		for (int i = 0; i < ring; i++)
+		var spots = new System.Collections.Generic.List<Vector3>();
+		for (float r = 4; spots.Count < ring; r += 0.5f)
 		{
-			float a = (120 + 80 * (i + 0.5f) / ring) * Mathf.Deg2Rad;
-			Footballer<RivalController>("Rival" + (i + 4), "Rival", V(-3 + 4 * MathF.Cos(a), 25.45f + 4 * MathF.Sin(a))).chaseObjects = toPlayer5;
+			spots.Clear();
+			for (float a = 110; a <= 280 && spots.Count < ring; a++)
+			{
+				var p = V(-3 + r * MathF.Cos(a * Mathf.Deg2Rad), 25.45f + r * MathF.Sin(a * Mathf.Deg2Rad));
+				if (spots.All(q => Mathf.Max(Mathf.Abs(p.x - q.x), Mathf.Abs(p.z - q.z)) > 2.2f)) spots.Add(p);
+			}
 		}
+		for (int i = 0; i < ring; i++) Footballer<RivalController>("Rival" + (i + 4), "Rival", spots[i]).chaseObjects = toPlayer5;
 		Footballer<Goalkeeper>("Goalkeeper", "Goalkeeper", V(0, 28.5f));
 
 		var ball = At("Ball", players[0].transform, V(0, 0.75f), typeof(Rigidbody), typeof(SphereCollider), typeof(TrailRenderer), typeof(Ball), typeof(FireballTrigger));
@@ -278,8 +286,9 @@ public static class LevelScene
 
 		var goal = At("Goal", null, V(0, 30), typeof(BoxCollider), typeof(Goal), typeof(GoalActivator));
 		goal.tag = "Goal";
-		// The goal line is the posts' line: the ball enters the goal behind it, after any post it touches.
-		Box(goal, new Vector3(7, 2, 1), new Vector3(0, 0, 0.6f), true);
+		// The goal's trigger stands more than a frame's flight of the shot behind the posts' line, so that a ball
+		// through a post touches the post before it enters the goal.
+		Box(goal, new Vector3(7, 2, 1), new Vector3(0, 0, 0.9f), true);
 		var posts = Build.Object("Posts", goal.transform, typeof(PostCollision));
 		posts.GetComponent<PostCollision>().postHitPartitcleEffectPrefab = particles;
 		Box(posts, new Vector3(0.2f, 2, 0.2f), new Vector3(-3.6f, 0, 0), false);
@@ -345,10 +354,11 @@ public static class LevelScene
 		Build.Button("CloseButton", panel.transform, video.CloseButtonPressed);
 		var step = Panel("TutorialStep", tutorial.transform);
 		Build.Text("Text", step.transform, I18n.Translate(StringKey.TutorialCombo));
-		// The slow motion starts at the first waypoint of the second player's run and ends at the next one.
-		foreach (var (z, speed) in new[] { (8f, 0.5f), (8.5f, 1f) })
+		// The slow motion starts at the first waypoint of the second player's run and ends at the next one, or on the
+		// third player's run, where the combo's pass leads.
+		foreach (var (x, z, speed) in new[] { (-2.5f, 8f, 0.5f), (-2.5f, 8.5f, 1f), (2.5f, 13.5f, 1f) })
 		{
-			var waypoint = At("WaypointTutorial", null, V(-2.5f, z), typeof(BoxCollider), typeof(WaypointTutorial));
+			var waypoint = At("WaypointTutorial", null, V(x, z), typeof(BoxCollider), typeof(WaypointTutorial));
 			Box(waypoint, Vector3.one, Vector3.zero, true);
 			var w = waypoint.GetComponent<WaypointTutorial>();
 			w.TimeSpeed = speed;

@@ -175,14 +175,14 @@ public class MissionTests : PlayTest
 	}
 
 	[Theory]
-	[InlineData(3.4f, true)]
-	[InlineData(3f, false)]
+	[InlineData(-3.5f, true)] // Player5's shot through the left post, near the goal
+	[InlineData(-3f, false)]
 	public void AGoalOffThePostCompletesPostAndGoal(float shot, bool completes)
 	{
 		PlayWith("StageX03");
-		PassTo("Player2");
-		PassTo("Player3");
 		PassTo("Player4");
+		Wait(0.5f); // Player5's run
+		PassTo("Player5");
 		Shoot(shot);
 		Wait(1);
 		Assert.True(Active(Canvas + "GoalImage"));

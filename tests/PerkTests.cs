@@ -87,7 +87,7 @@ public class PerkTests : PlayTest
 	[Fact]
 	public void FreezesIceBreaksOnTouch()
 	{
-		PlayWith("David_W3_L2", PerkId.Freeze);
+		PlayWith("Xevi_StageX02", PerkId.Freeze); // three more rivals frozen in the area
 		FirePerk();
 		var keeper = GameObject.Find("Goalkeeper");
 		Assert.NotNull(keeper.GetComponent<FreezeTrigger>());
@@ -96,6 +96,7 @@ public class PerkTests : PlayTest
 		PassTo("Player2");
 		PassTo("Player3");
 		PassTo("Player4");
+		Assert.All(GameObject.FindGameObjectsWithTag("Rival"), r => Assert.True(r.GetComponent<CapsuleCollider>().enabled)); // none touched
 		int points = Score.points;
 		Shoot(0); // at the goalkeeper
 		Wait(1);

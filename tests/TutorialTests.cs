@@ -58,9 +58,10 @@ public class TutorialTests : MatchTest
 		Assert.True(Active(Tutorial + "/TutorialStep"));
 		Assert.Contains(Object.FindObjectsOfType<AudioSource>(), a => a.playedClips.Exists(c => c.name == "Sounds/Tutorial"));
 
-		Wait(4); // 2 s of the slowed time
-		Assert.Equal(1f, Time.timeScale); // the run's next waypoint ends the slow motion
-		Assert.False(Active("GameController/Canvas/Great"));
+		PassTo("Player3"); // the combo that the step asks for, while slowed
+		Wait(0.5f);
+		Assert.Equal(1f, Time.timeScale); // his run with the ball ends the slow motion
+		Wait(2);
 		PassTo("Player1");
 		PassTo("Player2");
 		Assert.False(Active("GameController/Canvas/Great"));
