@@ -21,6 +21,7 @@ public static class MenuScenes
 			StoreStandIn.catalogue[ids[i]] = new ProductMetadata(prices[i] + " EUR", titles[i], coins[i] + " coins", "EUR", prices[i]);
 
 		levelButtonPrefab = Build.Prefab("LevelItem", typeof(RectTransform));
+		((RectTransform)levelButtonPrefab.transform).sizeDelta = new Vector2(300, 80);
 		Build.Button("LevelButton", levelButtonPrefab.transform, null);
 		Build.Text("LevelButton/Text", levelButtonPrefab.transform);
 		noVideoPanelPrefab = Build.Prefab("NoRewardedVideoAvailablePanel", typeof(RectTransform), typeof(Animator), typeof(UiActivator), typeof(ClipEnd));
@@ -87,7 +88,8 @@ public static class MenuScenes
 	static void MainScene()
 	{
 		var c = Common();
-		Build.Ui("LevelMenu/Content", c);
+		// The list's items lie one under another from its top (VerticalLayoutGroup).
+		Build.Rect("LevelMenu/Content", c, 0, 0, 300, 400).AddComponent<UnityEngine.UI.VerticalLayoutGroup>();
 		Build.Rect("LevelMenu", c, 0, 0, 300, 400).AddComponent<ScrollRectHack>();
 		var ui = Build.Object("LevelSelection", null, typeof(LevelSelectionUi)).GetComponent<LevelSelectionUi>();
 		ui.levelNames = LevelInfoRepository.levels.Select(l => l.sceneName).ToArray();

@@ -30,13 +30,15 @@ public class MainMenuTests : GameTest
 	}
 
 	[Fact]
-	public void ADragOfAboutAThirdOfASecondOnALevelButtonLoadsItsLevel()
+	public void ADragOfAboutAThirdOfASecondOnALevelButtonOfTheListLoadsItsLevel()
 	{
+		PlayerPrefs.SetInt("LastUnlockedLevelIndex", 3);
 		Open("MainScene");
-		Run("drag 240 400 240 380 0.2");
+		Run("drag 240 320 240 300 0.2");
+		Run("drag 240 480 240 400 0.37");
 		Assert.Equal("MainScene", Scene);
-		Run("drag 240 400 240 380 0.37");
-		Assert.Equal(LevelInfoRepository.levels[0].sceneName, Scene);
+		Run("drag 240 320 240 300 0.37");
+		Assert.Equal(LevelInfoRepository.levels[3].sceneName, Scene);
 	}
 
 	[Fact]

@@ -1,4 +1,4 @@
-// Stand-in for the engine's UI (texts, images, buttons) and its events, written from the scripts' calls:
+// Stand-in for the engine's UI (texts, images, buttons, a column layout) and its events, written from the scripts' calls:
 // nothing is drawn; texts, sprites, colours, fill amounts and button listeners are kept to be read back.
 using System.Collections.Generic;
 using UnityEngine.Events;
@@ -33,6 +33,17 @@ namespace UnityEngine.UI
         // Each button has its own listeners; a copied button starts with none (the host wires it).
         ButtonClickedEvent clicked;
         public ButtonClickedEvent onClick { get { return clicked ??= new ButtonClickedEvent(); } set { clicked = value; } }
+    }
+
+    // Lays its active children out in a column from its rect's top, each at its own height, centred across.
+    public class VerticalLayoutGroup : MonoBehaviour
+    {
+        void LateUpdate()
+        {
+            float y = ((RectTransform)transform).sizeDelta.y / 2;
+            foreach (RectTransform k in transform)
+                if (k.gameObject.activeSelf) { k.anchoredPosition = new Vector2(0, y - k.sizeDelta.y / 2); y -= k.sizeDelta.y; }
+        }
     }
 }
 
