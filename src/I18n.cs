@@ -319,6 +319,8 @@ public static class I18n
         {StringKey.BarrelOfCoins, "Baril de pièces"},
         {StringKey.WheelbarrowOfCoins, "Brouette de pièces"},
         {StringKey.MountainOfCoins, "Montagne de pièces"},
+        {StringKey.NoConnectionTitle, "Pas de connexion Internet"},
+        {StringKey.NoConnectionDescription, "Impossible de se connecter à la boutique. Vérifie ta configuration et réessaie."},
         {StringKey.FBShareCaption, "Think you can beat my score?"},
 		{StringKey.FBShareCurrentDescription, "I've earned {0} points at level {1}"},
 		{StringKey.TutorialGraze, "Marée les adversaires!"},

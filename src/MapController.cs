@@ -213,6 +213,7 @@ public class MapController : MonoBehaviour {
                 TouchMoved(touch.position);
             } else if (touch.phase == TouchPhase.Stationary || touch.phase == TouchPhase.Canceled) {
                 speedBuffer.Clear();
+                currentSpeed = 0f;
             } else if (touch.phase == TouchPhase.Ended) {
                 TouchEnd(touch.position);
             }

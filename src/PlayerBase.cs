@@ -34,7 +34,7 @@ public abstract class PlayerBase : MonoBehaviour {
         }
         // The placeholder child "TikiPlayer" must exist or Find returns null and this throws; the
         // new child gets the same name.
-        Destroy(cachedTransform.Find("TikiPlayer").gameObject);
+        DestroyImmediate(cachedTransform.Find("TikiPlayer").gameObject);
         Transform tikiTransfrom = ((GameObject)Instantiate(playerPrefab)).transform;        
         tikiTransfrom.name = "TikiPlayer";
         tikiTransfrom.parent = cachedTransform;
@@ -112,7 +112,7 @@ public abstract class PlayerBase : MonoBehaviour {
     protected void EnableCollisions()
     {
         // Frees every axis except X and Z position, so the body can fall and rotate but not slide.
-        cachedRigidbody.constraints = ~(RigidbodyConstraints.FreezePositionX | RigidbodyConstraints.FreezePositionZ);
+        cachedRigidbody.constraints = RigidbodyConstraints.FreezePositionX | RigidbodyConstraints.FreezePositionZ;
     }
 
     protected void DisableCollisions()

@@ -25,7 +25,7 @@ public class PlayerImpact : MonoBehaviour
     {
         if (processingReaction)
         {
-            lookWeight += Time.deltaTime * lookWeightSpeed;
+            lookWeight = Mathf.Clamp01(lookWeight + Time.deltaTime * lookWeightSpeed);
 
             animator.SetLookAtPosition(targetPosition);
             animator.SetLookAtWeight(lookWeight, lookWeight);

@@ -31,9 +31,9 @@ public class ScrollRectHack : MonoBehaviour, IBeginDragHandler, IEndDragHandler
 
 		Button releasedButton = null;
 
-		if(eventData.pointerPressRaycast.gameObject != null)
+		if(eventData.pointerCurrentRaycast.gameObject != null)
 		{
-			releasedButton = eventData.pointerPressRaycast.gameObject.GetComponent<Button>();
+			releasedButton = eventData.pointerCurrentRaycast.gameObject.GetComponent<Button>();
 		}
 
 		if(pressedButton != null && releasedButton != null && timeElapsed >= minTimeForPressButton && timeElapsed <= timeForPressButton && pressedButton == releasedButton)

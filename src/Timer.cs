@@ -43,8 +43,8 @@ public class Timer : MonoBehaviour {
 		// Time may end slightly below zero; timeUp fires once because Stop pauses the countdown.
 		if(timeRemaining <= 0)
 		{
-			OnTimeUp();
 			Stop();
+			OnTimeUp();
 		}
 	}
 	
@@ -52,6 +52,7 @@ public class Timer : MonoBehaviour {
 	{
 		Reset();
 		Resume();
+		OnCountDownStarted();
 	}
 	
 	public void Resume()

@@ -243,7 +243,7 @@ public class UiManager : MonoBehaviour
 			buttonsPanel.Find ("NextButton").GetComponent<Button> ().gameObject.SetActive (true);
 
 			if (!GeneralDataRepository.instance.NextLevelExists()) {
-				playButton.interactable = false;
+				buttonsPanel.Find ("NextButton").GetComponent<Button> ().interactable = false;
 			}
 		}
 
@@ -471,7 +471,7 @@ public class UiManager : MonoBehaviour
 		// Ratings of 1 to 3 open a feedback mail; ratings of 4 or 5 open the store page.
 		if (stars < 4) {
 			string mailto = string.Format("mailto:{0}?subject={1}", "feedback@studio.example", 
-				I18n.Translate(StringKey.FeedbackSubject));
+				System.Uri.EscapeDataString(I18n.Translate(StringKey.FeedbackSubject)));
 			Application.OpenURL(mailto);
 		} else {
 			Application.OpenURL("market://details?id=com.example.tikitaka");

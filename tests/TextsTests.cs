@@ -1,4 +1,3 @@
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -21,16 +20,16 @@ public class TextsTests : GameTest
 	}
 
 	[Fact]
-	public void AKeyMissingFromTheLanguagesTableGivesAnEmptyTextAndALoggedError()
+	public void TheNoConnectionPanelIsInSpanishAndFrench()
 	{
-		// The French table lacks the no-connection texts.
-		Application.systemLanguage = SystemLanguage.French;
 		Application.internetReachability = NetworkReachability.NotReachable;
-		Debug.errors.Clear();
+		Application.systemLanguage = SystemLanguage.Spanish;
 		Open("Shop");
-		Assert.True(Active("Canvas/NoConnection"));
-		Assert.Equal("", TextOf(NoConnection + "IAPTitleText"));
-		Assert.Equal("", TextOf(NoConnection + "IAPDescriptionTitleText"));
-		Assert.Equal(2, Debug.errors.Count(e => e.StartsWith("I18n")));
+		Assert.Equal("No hay conexión a Internet", TextOf(NoConnection + "IAPTitleText"));
+		Application.systemLanguage = SystemLanguage.French;
+		Open("Shop");
+		Assert.Equal("Pas de connexion Internet", TextOf(NoConnection + "IAPTitleText"));
+		Assert.StartsWith("Impossible", TextOf(NoConnection + "IAPDescriptionTitleText"));
+		Assert.Empty(Debug.errors);
 	}
 }

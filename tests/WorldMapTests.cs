@@ -71,6 +71,15 @@ public class WorldMapTests : GameTest
 	{
 		OpenMap(0);
 		float bottom = CameraY;
+		// A finger held still after a move stops the map.
+		Input.QueueTouches(new Touch { position = new Vector2(240, 600), phase = TouchPhase.Began });
+		Input.QueueTouches(new Touch { position = new Vector2(240, 500), phase = TouchPhase.Moved });
+		for (int i = 0; i < 30; i++) Input.QueueTouches(new Touch { position = new Vector2(240, 500), phase = TouchPhase.Stationary });
+		Wait(2 / 60f);
+		float held = CameraY;
+		Wait(0.5f);
+		Assert.True(held > bottom);
+		Assert.Equal(held, CameraY);
 		ScrollUp();
 		Assert.Equal(GameObject.Find(Stopper).transform.position.y - 20, CameraY, 3);
 		Run("drag 240 100 240 700");

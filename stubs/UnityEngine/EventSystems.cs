@@ -4,7 +4,7 @@
 // rect (a panel, the whole screen). The first active object with an Image, Button or Text whose rect holds the point is
 // under it (a parent before its children, the first sibling first). The pointer is over the UI when the touch is on
 // such an object. A touch that starts on one and moves sends OnBeginDrag (pointerPress: the button there), and its end
-// OnEndDrag (pointerPressRaycast: the object under the end point), to the drag handlers of that object and its parents.
+// OnEndDrag (pointerCurrentRaycast: the object under the end point), to the drag handlers of that object and its parents.
 using System.Linq;
 using UnityEngine.UI;
 
@@ -35,7 +35,7 @@ namespace UnityEngine.EventSystems
 			}
 			else if (touch.phase == TouchPhase.Ended && dragged != null)
 			{
-				drag.pointerPressRaycast.gameObject = Under(touch.position);
+				drag.pointerCurrentRaycast.gameObject = Under(touch.position);
 				for (var t = dragged.transform; t != null; t = t.parent)
 					foreach (var h in t.gameObject.comps.OfType<IEndDragHandler>()) h.OnEndDrag(drag);
 				dragged = null;
@@ -70,7 +70,7 @@ namespace UnityEngine.EventSystems
 	public class PointerEventData
 	{
 		public GameObject pointerPress;
-		public RaycastResult pointerPressRaycast;
+		public RaycastResult pointerCurrentRaycast;
 	}
 
 	public interface IBeginDragHandler { void OnBeginDrag(PointerEventData eventData); }
