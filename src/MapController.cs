@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using EventSystems_ = UnityEngine.EventSystems;
+using UnityEngine.EventSystems;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Analytics;
@@ -200,7 +200,7 @@ public class MapController : MonoBehaviour {
     }
 
     void CheckMovement() {
-        if (EventSystems_.EventSystem.current.IsPointerOverGameObject(0)) {
+        if (EventSystem.current.IsPointerOverGameObject(0)) {
             return;
         }
 

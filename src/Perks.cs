@@ -5,7 +5,7 @@ using UnityEngine;
 using System.Xml.Serialization;
 using UnityEngine.UI;
 using UnityEngine.Analytics;
-using LinqTools;
+using System.Linq;
 
 public class PerkManager : MonoBehaviour
 {

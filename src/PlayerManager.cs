@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using UnityEngine;
-using LinqTools;
+using System.Linq;
 
 /// <summary>
 /// Match-wide singleton. It tracks the ball holder, turns taps into passes, and ends the game when

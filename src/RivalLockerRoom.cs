@@ -1,5 +1,5 @@
 using System;
-using LinqTools;
+using System.Linq;
 using UnityEngine;
 
 public class RivalLockerRoom : LockerRoomBase

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Prime31;
-using LinqTools;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.Analytics;
