@@ -17,7 +17,7 @@ public class FaceExpressionManager : MonoBehaviour {
 	/// Each expression maps to a texture offset into a face atlas, picking one cell of roughly a
 	/// third of the texture per axis, e.g. Happy sits at (0.71, 0.72).
 	/// </summary>
-	public static Dictionary<FaceExpression, Vector2> faceExpressionExpressionMap = new Dictionary<FaceExpression, Vector2> () {
+	public static Dictionary<FaceExpression, Vector2> faceExpressionMap = new Dictionary<FaceExpression, Vector2> () {
 		{ FaceExpression.Idle, new Vector2(0.055f, 0.72f) },
 		{ FaceExpression.Angry, new Vector2(0.38f, 0.72f) },
 		{ FaceExpression.Happy, new Vector2(0.71f, 0.72f) },
@@ -55,6 +55,6 @@ public class FaceExpressionManager : MonoBehaviour {
 	/// reading materials creates per-renderer instances.
 	/// </summary>
 	private void SetExpression(FaceExpression faceExpression) {
-		transform.Find ("TikiPlayer/Character").GetComponent<Renderer> ().materials [4].mainTextureOffset = faceExpressionExpressionMap [faceExpression];
+		transform.Find ("TikiPlayer/Character").GetComponent<Renderer> ().materials [4].mainTextureOffset = faceExpressionMap [faceExpression];
 	}
 }

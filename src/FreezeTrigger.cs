@@ -31,11 +31,11 @@ public class FreezeTrigger : MonoBehaviour {
 	void BreakIce() {
 		SoundManager.instance.PlayIceBreak ();
 
-		GameObject destroyIce = Instantiate (playerIcePrefab);
+		GameObject iceParticle = Instantiate (playerIcePrefab);
 
-		destroyIce.transform.position = transform.position;
+		iceParticle.transform.position = transform.position;
 
-		ParticleSystem.ShapeModule shape = destroyIce.GetComponent<ParticleSystem> ().shape;
+		ParticleSystem.ShapeModule shape = iceParticle.GetComponent<ParticleSystem> ().shape;
 		// Ice shards emit from this object's own skinned mesh before that mesh is hidden.
 		shape.skinnedMeshRenderer = GetComponentInChildren<SkinnedMeshRenderer>(); 
 

@@ -5,18 +5,18 @@ public class GoalFromOutsideTheAreaMission : Mission {
     bool shootInsideArea;
 
     protected override void DoInitialize() {
-        GameObject.FindWithTag("Goal").GetComponent<Goal>().goalDone += CheckPlayerDistanceFromGoal;
+        GameObject.FindWithTag("Goal").GetComponent<Goal>().goalDone += CheckShotFromOutsideArea;
 
         foreach (var player in GameObject.FindGameObjectsWithTag("Player")) {
-            player.GetComponent<PlayerController>().ballFired += SetLastShotZPosition;
+            player.GetComponent<PlayerController>().ballFired += RecordShotInsideArea;
         }
     }
 
-    void SetLastShotZPosition(Transform player, Vector3 direction) {
+    void RecordShotInsideArea(Transform player, Vector3 direction) {
         shootInsideArea = GameObject.FindWithTag("AreaTrigger").GetComponent<AreaTrigger>().isBallInsideArea;
     }
 
-    void CheckPlayerDistanceFromGoal() {
+    void CheckShotFromOutsideArea() {
         if (!shootInsideArea) {
             MissionCompleted();
         }

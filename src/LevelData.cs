@@ -10,12 +10,12 @@ public class LevelData {
     /// </summary>
     public int stars {
         get {
-            int v = 0;
+            int starCount = 0;
             for (int i = 0; i < 3; i++) {
                 if ((missionsMask & (1 << i)) != 0)
-                    v++;
+                    starCount++;
             }
-            return v;
+            return starCount;
         }
     }
 }

@@ -170,13 +170,13 @@ public class PlayerManager : MonoBehaviour
         GestureManager.singleTap -= Fire;
 	}
 
-	private void Fire(Vector2 direction)
+	private void Fire(Vector2 screenPosition)
     {
 		if(currentPlayer != null && GameManager.instance.isGameOver == false) 
 		{
 			RaycastHit hit;
 
-			if(Physics.Raycast( FollowerCamera.instance.cachedCamera.ScreenPointToRay(direction), out hit, Mathf.Infinity, playerLayer))
+			if(Physics.Raycast( FollowerCamera.instance.cachedCamera.ScreenPointToRay(screenPosition), out hit, Mathf.Infinity, playerLayer))
 			{   
 				// Tapping the player who holds the ball triggers the selectable perk instead of a
 				// pass.
@@ -201,12 +201,12 @@ public class PlayerManager : MonoBehaviour
             }
 
             touchCircle.gameObject.SetActive(true);
-			Vector3 circlePosition = FollowerCamera.instance.cachedCamera.ScreenToWorldPoint(new Vector3(direction.x, direction.y, FollowerCamera.instance.cachedTransform.position.y));
+			Vector3 circlePosition = FollowerCamera.instance.cachedCamera.ScreenToWorldPoint(new Vector3(screenPosition.x, screenPosition.y, FollowerCamera.instance.cachedTransform.position.y));
 			// Height 1, the same height PlayerRepositioner gives players.
 			circlePosition.y = 1;
 			touchCircle.position = circlePosition;
 
-			currentPlayer.Fire(direction, isQuickPass);
+			currentPlayer.Fire(screenPosition, isQuickPass);
 
             SoundManager.instance.PlayShotSound();
 

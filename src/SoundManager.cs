@@ -84,10 +84,10 @@ public class SoundManager : MonoBehaviour {
 		audioSource.PlayOneShot(longPassSound);
 	}
 	
-	public void PlayCheerComboSound(int num)
+	public void PlayCheerComboSound(int comboIndex)
 	{
 		// Combo index is clamped, so combos beyond the array reuse the last clip.
-		audioSource.PlayOneShot(cheerComboSounds[Mathf.Clamp(num, 0, cheerComboSounds.Length-1)]);
+		audioSource.PlayOneShot(cheerComboSounds[Mathf.Clamp(comboIndex, 0, cheerComboSounds.Length-1)]);
 	}
 
 	public void Play(AudioClip clip)
