@@ -31,7 +31,7 @@ public class FireballTrigger : MonoBehaviour {
 		// canBurn is set.
 		if (canBurn) {
 
-			if (col.gameObject.tag == "Rival" || col.gameObject.gameObject.tag == "Goalkeeper") {
+			if (col.gameObject.tag == "Rival" || col.gameObject.tag == "Goalkeeper") {
 				if(col.isTrigger){
 					StartCoroutine (Desintegrate (col.gameObject));
 				}
@@ -43,7 +43,7 @@ public class FireballTrigger : MonoBehaviour {
 		
 		// Only rivals lose their controller, collider and path follower; goalkeepers keep theirs
 		// and just play the burn visuals.
-		if(rival.gameObject.tag == "Rival") {
+		if(rival.tag == "Rival") {
 			//disable scripts
 			Destroy(rival.GetComponent<RivalController>());
 			Destroy(rival.GetComponent<CapsuleCollider>());

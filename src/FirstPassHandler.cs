@@ -29,7 +29,7 @@ public class FirstPassHandler : MonoBehaviour {
 
 		Transform canvasTransform = GameObject.FindWithTag ("GameController").transform.Find ("Canvas");
 
-		greatUiTransform.transform.SetParent (canvasTransform, false);
+		greatUiTransform.SetParent (canvasTransform, false);
 		greatUiTransform.gameObject.SetActive (true);
 
 		SoundManager.instance.Play (greatClip);

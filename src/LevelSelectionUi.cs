@@ -25,14 +25,11 @@ public class LevelSelectionUi : MonoBehaviour
             // Passing false keeps the prefab's local layout under the container.
             button.transform.SetParent(buttonContainer.transform, false);
 
-            Button b = button.transform.Find("LevelButton").GetComponent<Button>();
-            // The loop variable is shared by all iterations, so each listener captures this
-            // iteration's name instead.
-            string capturedLevelName = levelName;
-            b.onClick.AddListener(() => { SelectLevel(capturedLevelName); });
+            Button levelButton = button.transform.Find("LevelButton").GetComponent<Button>();
+            levelButton.onClick.AddListener(() => { SelectLevel(levelName); });
 
             // Labels are 1-based: index 0 shows "Stage 1".
-            b.transform.GetChild(0).GetComponent<Text>().text = "Stage " + (levelIndex + 1);
+            levelButton.transform.GetChild(0).GetComponent<Text>().text = "Stage " + (levelIndex + 1);
         }
     }
 

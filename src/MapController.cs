@@ -88,7 +88,7 @@ public class MapController : MonoBehaviour {
         var mapTopEdge = lastImage.transform.position.y + lastImage.bounds.extents.y;
         currentTopLimit = cameraTopLimit = mapTopEdge - size;
 
-        var position = cameraTransform.transform.position;
+        var position = cameraTransform.position;
         position.y = cameraBottomLimit;
         cameraTransform.position = position;
 
@@ -338,10 +338,10 @@ public class MapController : MonoBehaviour {
 
         var sceneName = LevelInfoRepository.levels[camerasLevelIndex].sceneName;
 
-        var transform = GameObject.FindGameObjectsWithTag("WorldMapButton")
+        var buttonTransform = GameObject.FindGameObjectsWithTag("WorldMapButton")
             .Single(b => b.GetComponent<WorldMapButton>().sceneName == sceneName).transform;
 
-        var yPosition = transform.position.y;
+        var yPosition = buttonTransform.position.y;
 
         var position = cameraTransform.position;
         position.y = Mathf.Clamp(yPosition, cameraBottomLimit, currentTopLimit);

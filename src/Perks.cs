@@ -164,11 +164,9 @@ public class PerkManager : MonoBehaviour
         }
 
         //Display panel
-        Perk p = perks.Single(per => per.id == (PerkId)Enum.Parse(typeof(PerkId), perkId));
-
-        perkDescriptionPopup.transform.Find("YellowCard/PerkTitleText").GetComponent<Text>().text = p.Title;
-        perkDescriptionPopup.transform.Find("YellowCard/PerkDescriptionTitleText").GetComponent<Text>().text = p.Description;
-        perkDescriptionPopup.transform.Find("YellowCard/PerkPriceText").GetComponent<Text>().text = p.price.ToString();
+        perkDescriptionPopup.transform.Find("YellowCard/PerkTitleText").GetComponent<Text>().text = perk.Title;
+        perkDescriptionPopup.transform.Find("YellowCard/PerkDescriptionTitleText").GetComponent<Text>().text = perk.Description;
+        perkDescriptionPopup.transform.Find("YellowCard/PerkPriceText").GetComponent<Text>().text = perk.price.ToString();
         Sprite pic = Resources.Load<Sprite>(PerkManager.perkIconPath + perkId + "Perk");
         perkDescriptionPopup.transform.Find("YellowCard/PerkImage").GetComponent<Image>().sprite = pic;
         transform.Find("Canvas/PerkButton").GetComponent<Animator>().SetTrigger("PerkSelected");
@@ -199,7 +197,7 @@ public class PerkManager : MonoBehaviour
         CoinsAndStarsPanel.instance.UpdatePanel();
         GameManager.instance.GetComponent<UiManager>().ClosePerkPanel();
         perkDescriptionPopup.GetComponent<Animator>().SetTrigger("PanelOut");
-        selectedPerkId = (PerkId)Enum.Parse(typeof(PerkId), perkIdText);
+        selectedPerkId = perkId;
         PerkConfirmed();
         Analytics.CustomEvent("perkBought",
             new Dictionary<string, object>
@@ -221,7 +219,7 @@ public class PerkManager : MonoBehaviour
         if (selectablePerk != null)
         {
             // One particle object is shared and moved to whichever player gets the ball.
-            usePerkParticles = (GameObject)Instantiate(usePerkParticlesPrefab);
+            usePerkParticles = Instantiate(usePerkParticlesPrefab);
             IEnumerable<PlayerController> players = GameObject.FindGameObjectsWithTag("Player").Select(go => go.GetComponent<PlayerController>());
 
             foreach (var playerController in players)
@@ -242,9 +240,9 @@ public class PerkManager : MonoBehaviour
         OnPerkInitialized(EventArgs.Empty);
     }
 
-    private void Player_ballFired(Transform arg1, Vector3 arg2)
+    private void Player_ballFired(Transform playerTransform, Vector3 direction)
     {
-        DisableEffect(arg1.GetComponent<PlayerController>());
+        DisableEffect(playerTransform.GetComponent<PlayerController>());
     }
 
     void Player_ballReceived(object sender, EventArgs e)
@@ -292,9 +290,9 @@ public class PerkManager : MonoBehaviour
             if (player.ball != null)
             {
                 DisableEffect(player);
-                Transform starEffectTransform = ((GameObject)Instantiate(startPerkParticlesPrefab)).transform;
-                starEffectTransform.transform.parent = player.cachedTransform;
-                starEffectTransform.transform.localPosition = Vector3.zero;
+                Transform starEffectTransform = Instantiate(startPerkParticlesPrefab).transform;
+                starEffectTransform.parent = player.cachedTransform;
+                starEffectTransform.localPosition = Vector3.zero;
             }
         }
 

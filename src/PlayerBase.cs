@@ -35,7 +35,7 @@ public abstract class PlayerBase : MonoBehaviour {
         // The placeholder child "TikiPlayer" must exist or Find returns null and this throws; the
         // new child gets the same name.
         DestroyImmediate(cachedTransform.Find("TikiPlayer").gameObject);
-        Transform tikiTransfrom = ((GameObject)Instantiate(playerPrefab)).transform;        
+        Transform tikiTransfrom = Instantiate(playerPrefab).transform;        
         tikiTransfrom.name = "TikiPlayer";
         tikiTransfrom.parent = cachedTransform;
         tikiObject = tikiTransfrom.gameObject;

@@ -106,7 +106,7 @@ public class PlayerController : PlayerBase
         Destroy(GetComponent<Rigidbody>());
         foreach (ParticleSystem particles in GetComponentsInChildren<ParticleSystem>())
         {
-            ParticleSystem.EmissionModule emissionModule = particles.GetComponent<ParticleSystem>().emission;
+            ParticleSystem.EmissionModule emissionModule = particles.emission;
             emissionModule.enabled = false;
         }
         // Clearing currentPlayer also stops the ball-free game-over timer in PlayerManager.
@@ -169,13 +169,13 @@ public class PlayerController : PlayerBase
 
     private void DisableParticlesEmission()
     {
-        ParticleSystem.EmissionModule emissionModule = grassParticles.GetComponent<ParticleSystem>().emission;
+        ParticleSystem.EmissionModule emissionModule = grassParticles.emission;
         emissionModule.enabled = false;
     }
 
     private void EnableParticlesEmission()
     {
-        ParticleSystem.EmissionModule emissionModule = grassParticles.GetComponent<ParticleSystem>().emission;
+        ParticleSystem.EmissionModule emissionModule = grassParticles.emission;
         emissionModule.enabled = true;
     }
 

@@ -222,7 +222,7 @@ public class RivalController : PlayerBase {
 		{
 			if(!isChasing)
 			{
-				Ball ball = col.gameObject.GetComponent<PlayerController>().ball.GetComponent<Ball>();
+				Ball ball = col.gameObject.GetComponent<PlayerController>().ball;
 				DeactivateRunAnimation();
 				cachedTransform.forward = (new Vector3(ball.cachedTransform.position.x, cachedTransform.position.y, ball.cachedTransform.position.z) - cachedTransform.position).normalized;
 				// Started by name here, unlike in Chase, so it is independent of the Chase

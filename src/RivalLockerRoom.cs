@@ -20,8 +20,7 @@ public class RivalLockerRoom : LockerRoomBase
 		}
 		
 		race = currentLevelInfo.race;
-		PlayerLockerRoom plLockerRoom = GetComponent<PlayerLockerRoom>();
-		Race playerRace = plLockerRoom.GetPlayerRace();
+		Race playerRace = GetComponent<PlayerLockerRoom>().GetPlayerRace();
 
 		// Avoids both teams having the same race by switching to its twin: the matching "Alt" value,
 		// or the base race when the level's race is already an "Alt" one.

@@ -60,7 +60,7 @@ public class UiManager : MonoBehaviour
 
 		// The panel is created here and parked inactive under the canvas. The name is set so
 		// GetNotEnoughCoinsPanel can find it by path.
-		GameObject notEnoughCoinsPanelInstance = (GameObject)Instantiate (notEnoughCoinsPanelPrefab);
+		GameObject notEnoughCoinsPanelInstance = Instantiate (notEnoughCoinsPanelPrefab);
 		notEnoughCoinsPanelInstance.GetComponent<RectTransform> ().SetParent (GetCanvas (), false);
 		notEnoughCoinsPanelInstance.SetActive (false);
 		notEnoughCoinsPanelInstance.name = "NotEnoughCoinsPanel";
@@ -130,13 +130,13 @@ public class UiManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Only fills stars 1..num with the earned sprite; it never resets the others. A smaller num
-	/// later leaves earlier stars filled.
+	/// Only fills stars 1..stars with the earned sprite; it never resets the others. A smaller
+	/// number later leaves earlier stars filled.
 	/// </summary>
-	void SetStars(int num) {
+	void SetStars(int stars) {
 		Transform	panel = transform.Find ("Canvas/StarsPanel");
 		
-		for (int i = 1; i <= num; i++) {
+		for (int i = 1; i <= stars; i++) {
 			panel.Find ("Star" + i).GetComponent<Image>().sprite = star;
 		}
 
@@ -157,10 +157,9 @@ public class UiManager : MonoBehaviour
 		// near the view whatever the camera height.
 		cameraPosition.y = 2f;
 
-		Vector3 worldPosition = cameraPosition;
 		transform.Find ("Canvas/MissionCompletedEffect").gameObject.SetActive (true);
 		Transform successParticle = transform.Find("ParticleMissionCompleted");
-		successParticle.position = worldPosition;
+		successParticle.position = cameraPosition;
 		successParticle.gameObject.SetActive (true);
 	}
 

@@ -104,7 +104,7 @@ public class UniversalChartboostManager : MonoBehaviour
 		Transform canvas = GameObject.FindWithTag ("Canvas").transform;
 		Transform noVideoAvailablePanel = canvas.Find (noRewardedVideoAvailablePanelName);
 		if (noVideoAvailablePanel == null) {
-			noVideoAvailablePanel = ((GameObject)Instantiate (noRewardedVideoAvailablePanelPrefab)).transform;
+			noVideoAvailablePanel = Instantiate (noRewardedVideoAvailablePanelPrefab).transform;
 			noVideoAvailablePanel.GetComponent<RectTransform>().SetParent(canvas, false);
 			noVideoAvailablePanel.name = noRewardedVideoAvailablePanelName;
 		}
